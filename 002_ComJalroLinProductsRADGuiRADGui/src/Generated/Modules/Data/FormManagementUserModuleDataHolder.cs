@@ -1,0 +1,18 @@
+namespace Com.JalroLin.Products.RADGui.RADGui.Generated.Modules.Data
+{
+	using Com.JalroLin.Products.RADGui.RADGuiLib.Data;
+	
+	/// <summary>
+	/// This module keeps no data, so both lifecycle hooks do nothing.
+	/// </summary>
+	public class FormManagementUserModuleDataHolder : IUserModuleDataHolder {
+		public FormManagementUserModuleDataHolder() {
+		}
+		
+		public void InitVolatileData() {
+		}
+		
+		public void LoadPersistentData() {
+		}
+	}
+}

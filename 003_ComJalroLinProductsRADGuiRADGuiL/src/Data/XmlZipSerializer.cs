@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+using System.Xml.Serialization;
+using ICSharpCode.SharpZipLib.Zip;
+
+namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
+{
+	public class XmlZipSerializer : IZipSerializer
+	{
+		private XmlSerializer xmlSerializer;
+		private Type[] extraTypes;
+		
+		private ZipOutputStream zos;
+		private ZipInputStream zis;
+		private int counter;
+
+		#region Constructors
+
+		public XmlZipSerializer(Type[] extraTypes)
+		{
+			this.extraTypes = extraTypes;
+		}
+
+		#endregion
+
+		#region IZipSerializer Members
+
+		public void BeginSerialize(Stream stream, string comment)
+		{
+			zos = new ZipOutputStream(stream);
+			zos.SetComment(comment);
+			zos.SetLevel((int) ICSharpCode.SharpZipLib.Zip.Compression.Deflater.BEST_SPEED);
+			counter = 0;
+		}
+
+		public void Serialize(object obj)
+		{
+			ZipEntry entry = new ZipEntry(obj.ToString() + "-" + counter.ToString());
+			zos.PutNextEntry(entry);
+			xmlSerializer = new XmlSerializer(obj.GetType(), extraTypes);
+			xmlSerializer.Serialize(zos, obj);
+			xmlSerializer = null;
+			counter++;
+		}
+
+		public void EndSerialize()
+		{
+			zos.Finish();
+			zos.Close();
+			zos = null;
+		}
+
+		public void BeginDeserialize(Stream stream)
+		{
+			zis = new ZipInputStream(stream);
+		}
+
+		public object Deserialize(Type type)
+		{
+			object res = null;
+			zis.GetNextEntry();
+			xmlSerializer = new XmlSerializer(type, extraTypes);
+			res = xmlSerializer.Deserialize(zis);
+			xmlSerializer = null;
+			return res;
+		}
+
+		public void EndDeserialize()
+		{
+			zis.Close();
+			zis = null;
+		}
+
+		#endregion
+	}
+}
