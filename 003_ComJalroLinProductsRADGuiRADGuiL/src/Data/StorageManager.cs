@@ -31,8 +31,10 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 		public static Entity GetEntity(string type, long id)
 		{
 			Hashtable table = GetTable(type);
-			Entity res = table[id] as Entity;
-			return res;
+			// After EndInit the table holds weak references to the entities.
+			object res = table[id];
+			WeakReference wr = res as WeakReference;
+			return (wr != null ? wr.Target : res) as Entity;
 		}
 
 		public static void Register(Entity entity)

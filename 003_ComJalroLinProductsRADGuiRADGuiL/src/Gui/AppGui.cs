@@ -10,7 +10,6 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui {
   using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Events;
   using Com.JalroLin.Products.RADGui.RADGuiLib.Resources;
   using Com.JalroLin.Products.RADGui.RADGuiLib.Modules;
-  using Com.JalroLin.Products.RADGui.RADGuiLib.Utils;
 
   public class AppGui : Form {
     private System.ComponentModel.Container components;

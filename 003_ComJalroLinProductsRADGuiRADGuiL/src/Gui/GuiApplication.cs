@@ -2,7 +2,6 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui
 {
 	using System;
 	using System.Windows.Forms;
-	using Com.JalroLin.Products.RADGui.RADGuiLib.Utils;
 	using Com.JalroLin.Products.RADGui.RADGuiLib.Data;
 	using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Events;
 	using Com.JalroLin.Products.RADGui.RADGuiLib.Modules;

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Application;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Data;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Metadata.Definition;
 
 namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 {

@@ -6,7 +6,6 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms {
 	using System.Windows.Forms;
 	using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 	using Com.JalroLin.Products.RADGui.RADGuiLib.Resources;
-	using Com.JalroLin.Products.RADGui.RADGuiLib.Collections;
 	using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms.Events;
 
 	/// <summary>

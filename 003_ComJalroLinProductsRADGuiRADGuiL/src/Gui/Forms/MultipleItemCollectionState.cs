@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Data;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Metadata.Definition;
 
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms;
 

@@ -4,7 +4,6 @@ namespace PelneLia.SampleApps.Generated.Modules
     using Com.JalroLin.Products.RADGui.RADGuiLib.Data;
     using Com.JalroLin.Products.RADGui.RADGuiLib.Modules;
     using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Menus;
-    using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms.Actions;
     
     using PelneLia.SampleApps.Generated.Data;
     

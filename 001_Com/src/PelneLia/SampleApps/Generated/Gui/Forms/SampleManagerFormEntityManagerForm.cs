@@ -8,8 +8,6 @@ namespace PelneLia.SampleApps.Generated.Gui.Forms
     using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
     using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms;
     using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Menus;
-    using Com.JalroLin.Products.RADGui.RADGuiLib.Exceptions;
-    using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms.Actions;
     
     using PelneLia.SampleApps.Generated.Data;
     
