@@ -72,6 +72,10 @@ namespace Com.JalroLin.Samples.Sample1.Generated.Modules
       menuProvider.SetupMenus(menuManager);
     }
 
+    public override void Setup()
+    {
+    }
+
 		#endregion
 	}
 }

@@ -45,6 +45,17 @@ namespace Com.JalroLin.Samples.Sample1.Generated.Gui.Forms
 		  entity.AttrName = textBox.Text;
 		}
 
+		protected override void ValidateInternal()
+		{
+		}
+
+		public override object Clone()
+		{
+			PersonDetailsEntityEditorForm form = new PersonDetailsEntityEditorForm(Gui);
+			form.ParentEntity = ParentEntity;
+			return form;
+		}
+
 		#region Windows Form Designer generated code
 		/// <summary>
 		/// Clean up any resources being used.

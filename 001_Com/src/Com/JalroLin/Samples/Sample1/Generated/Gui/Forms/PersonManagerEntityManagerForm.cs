@@ -20,7 +20,7 @@ namespace Com.JalroLin.Samples.Sample1.Generated.Gui.Forms
 		/// <summary>
 		/// Returns null for any entity that is not a PersonEntity, so such entries get no row.
 		/// </summary>
-		protected override ListViewItem AddColumns(Entity entity, Font fnt)
+		protected override ListViewItem AddListItem(Entity entity, Font fnt)
 		{
 		  ListViewItem lvItem = null;
       PersonEntity AttrPersonEntity = entity as PersonEntity;
@@ -34,9 +34,16 @@ namespace Com.JalroLin.Samples.Sample1.Generated.Gui.Forms
       Title = "Manage persons";
       SubTitle = "Use this form to Add, Remove and change person items";
       HelpText = "Press OK to make changes permanent";
-      // One header per column added in AddColumns; adding a column means adding a header here in
+      // One header per column added in AddListItem; adding a column means adding a header here in
       // the same order.
       HeaderDescription = new string[] { "Name" };
+		}
+
+		public override object Clone()
+		{
+			PersonManagerEntityManagerForm form = new PersonManagerEntityManagerForm(Gui, Type);
+			form.Collection = Collection;
+			return form;
 		}
 	}
 }

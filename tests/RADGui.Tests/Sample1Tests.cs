@@ -1,0 +1,69 @@
+using System.Linq;
+using System.Windows.Forms;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
+using Com.JalroLin.Samples.Sample1.Generated.Data;
+using Com.JalroLin.Samples.Sample1.Generated.Entities;
+using Com.JalroLin.Samples.Sample1.Generated.Gui.Forms;
+using Xunit;
+using Sample1Entry = Com.JalroLin.Samples.Sample1.User.Entry;
+
+namespace RADGui.Tests
+{
+	public class Sample1Tests
+	{
+		private static void Exit(AppGui gui)
+		{
+			Ui.Answer(DialogResult.OK);
+			Ui.Menu(gui, "File", "Exit").PerformClick();
+		}
+
+		[Fact]
+		public void MainWindowShowsItsMenusAndExitAsksBeforeClosing()
+		{
+			string asked = null;
+			Ui.Run(new Sample1Entry(), gui =>
+			{
+				Assert.Equal(new[] { "File", "Dummy", "Persons", "Windows", "Help" }, gui.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text.Replace("&", "")));
+				Ui.Answer(DialogResult.OK, text => asked = text);
+				Ui.Menu(gui, "File", "Exit").PerformClick();
+			});
+			Assert.Equal("Close this application?", asked);
+		}
+
+		[Fact]
+		public void DummyTwoShowsItsServiceMessage()
+		{
+			string shown = null;
+			Ui.Run(new Sample1Entry(), gui =>
+			{
+				Ui.Answer(DialogResult.OK, text => shown = text);
+				Ui.Menu(gui, "Dummy", "Dummy#1", "Dummy #2").PerformClick();
+				Exit(gui);
+			});
+			Assert.Equal("The feature your are trying to use is not implemented yet.", shown);
+		}
+
+		[Fact]
+		public void AddPersonOpensThePersonManagerThatAddsEditsAndRemovesPersons()
+		{
+			Ui.Run(new Sample1Entry(), gui =>
+			{
+				Ui.Menu(gui, "Persons", "Add person").PerformClick();
+				PersonManagerEntityManagerForm manager = gui.MdiChildren.OfType<PersonManagerEntityManagerForm>().Single();
+				Assert.Same(((ApplicationDataHolder)gui.ApplicationDataHolder).AttrPersons, manager.Collection);
+				ListView list = Ui.Find<ListView>(manager, l => true);
+				Ui.When<PersonDetailsEntityEditorForm>(editor => { ((TextBox)editor.GetFieldByName("Name")).Text = "Ada"; Ui.Click(editor, "OK"); });
+				Ui.Click(manager, "Add");
+				Assert.Equal("Ada", ((PersonEntity)manager.Collection[0]).AttrName);
+				list.Items[0].Selected = true;
+				Ui.When<PersonDetailsEntityEditorForm>(editor => { ((TextBox)editor.GetFieldByName("Name")).Text = "Grace"; Ui.Click(editor, "OK"); });
+				Ui.Click(manager, "Edit");
+				Assert.Equal("Grace", list.Items[0].Text);
+				list.Items[0].Selected = true;
+				Ui.Click(manager, "Remove");
+				Assert.Equal(0, manager.Collection.Count);
+				Exit(gui);
+			});
+		}
+	}
+}
