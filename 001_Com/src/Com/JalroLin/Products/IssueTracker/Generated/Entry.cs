@@ -1,6 +1,5 @@
 using Com.JalroLin.Products.RADGui.RADGuiLib;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Persistence;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Resources;
 
 namespace Com.JalroLin.Products.IssueTracker.Generated

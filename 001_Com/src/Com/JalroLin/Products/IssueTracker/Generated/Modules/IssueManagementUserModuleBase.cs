@@ -4,25 +4,14 @@
 
 using System;
 using System.Resources;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Exceptions;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Questions;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Reflection.Validation;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Persistence;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Data;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Events;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Menus;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Toolbars;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.CustomComponents;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Modules;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Queries;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Resources;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Services.SpecialServices;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Patterns.Structural.Composite;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Patterns.Structural.Proxy;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Patterns.Behaviourial.Observer;
 
 using Com.JalroLin.Products.IssueTracker.Generated.Data;
 using Com.JalroLin.Products.IssueTracker.Generated.Entities;

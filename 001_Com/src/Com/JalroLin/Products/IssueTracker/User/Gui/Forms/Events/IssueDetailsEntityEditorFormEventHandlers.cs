@@ -1,0 +1,33 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms.Events;
+using Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms;
+
+namespace Com.JalroLin.Products.IssueTracker.User.Gui.Forms.Events
+{
+  /// <summary>
+  /// Hooks of the IssueDetails editor form; they are left empty, so the form runs the base class behaviour.
+  /// </summary>
+  public class IssueDetailsEntityEditorFormEventHandlers : EntityEditorFormEventHandlers
+  {
+    public IssueDetailsEntityEditorFormEventHandlers(IssueDetailsEntityEditorForm editorForm)
+      : base(editorForm)
+    {}
+
+    public override void OnLoadData(object sender, EntityEditorFormEventArgs e) { }
+    public override void OnSaveData(object sender, EntityEditorFormEventArgs e) { }
+    public override void OnActivated(object sender, EventArgs e) { }
+    public override void OnLoad(object sender, EventArgs e) { }
+    public override void OnLeave(object sender, EventArgs e) { }
+    public override void OnEnter(object sender, EventArgs e) { }
+    public override void OnClosing(object sender, CancelEventArgs e) { }
+    public override void OnClosed(object sender, EventArgs e) { }
+    public override void OnResize(object sender, EventArgs e) { }
+    public override void OnHelpRequested(object sender, HelpEventArgs hlpevent) { }
+    public override void OnValidated(object sender, EventArgs e) { }
+    public override void OnValidating(object sender, CancelEventArgs e) { }
+    public override void OnMenuComplete(object sender, EventArgs e) { }
+    public override void OnMenuStart(object sender, EventArgs e) { }
+  }
+}

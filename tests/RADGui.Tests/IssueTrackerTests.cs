@@ -1,0 +1,199 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Com.JalroLin.Products.IssueTracker.Generated;
+using Com.JalroLin.Products.IssueTracker.Generated.Data;
+using Com.JalroLin.Products.IssueTracker.Generated.Entities;
+using Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms;
+using Com.JalroLin.Products.IssueTracker.Generated.Modules.Data;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms;
+using Xunit;
+
+namespace RADGui.Tests
+{
+	public class IssueTrackerTests
+	{
+		private static ApplicationDataHolder Data(AppGui gui)
+		{
+			return (ApplicationDataHolder)gui.ApplicationDataHolder;
+		}
+
+		private static void Exit(AppGui gui)
+		{
+			Ui.Answer(DialogResult.OK);
+			Ui.Menu(gui, "File", "Exit").PerformClick();
+		}
+
+		/// <summary>Answers the next picker by choosing the entity with that title.</summary>
+		private static void Pick(string title)
+		{
+			Ui.When<EntitySelectForm>(picker =>
+			{
+				Ui.Find<ListView>(picker, l => true).Items.Cast<ListViewItem>().Single(i => i.Text == title).Selected = true;
+				Ui.Click(picker, "OK");
+			});
+		}
+
+		private static string[] Titles(EntityCollection collection)
+		{
+			return collection.List.Cast<Entity>().Select(e => e.Title).ToArray();
+		}
+
+		[Fact]
+		public void MainWindowShowsItsMenusAboutAndExit()
+		{
+			string about = null, asked = null;
+			Ui.Run(new Entry(), gui =>
+			{
+				Assert.Equal(new[] { "File", "Products", "Developers", "Track Issues", "Stats", "Testers", "Windows", "Help" }, gui.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text.Replace("&", "")));
+				Ui.Answer(DialogResult.OK, text => about = text);
+				Ui.Menu(gui, "Help", "About").PerformClick();
+				Ui.Answer(DialogResult.OK, text => asked = text);
+				Ui.Menu(gui, "File", "Exit").PerformClick();
+			});
+			Assert.StartsWith("RADGui Issue Tracker Sample 1.0.0", about);
+			Assert.Equal("Close this application?", asked);
+		}
+
+		[Theory]
+		[InlineData("Products", "Add Product", "Remove Product", "Manage Products", "Products")]
+		[InlineData("Developers", "Add", "Remove", "Manage", "Developers")]
+		[InlineData("Testers", "Add", "Remove", "Manage", "Testers")]
+		public void MenuAddsRemovesAndManagesItsEntities(string menu, string add, string remove, string manage, string collection)
+		{
+			string refused = null;
+			Ui.Run(new Entry(), gui =>
+			{
+				EntityCollection list = (EntityCollection)typeof(ApplicationDataHolder).GetProperty("Attr" + collection).GetValue(Data(gui));
+				foreach (string name in new[] { "One", "Two" })
+				{
+					Ui.When<EntityEditorForm>(editor => { ((TextBox)editor.GetFieldByName("Name")).Text = name; Ui.Click(editor, "OK"); });
+					Ui.Menu(gui, menu, add).PerformClick();
+				}
+				Assert.Equal(new[] { "One", "Two" }, Titles(list));
+
+				Ui.When<EntitySelectForm>(picker =>
+				{
+					Ui.Answer(DialogResult.OK, text => refused = text);
+					Ui.Click(picker, "OK");
+					Ui.Click(picker, "Cancel");
+				});
+				Ui.Menu(gui, menu, remove).PerformClick();
+				Pick("One");
+				Ui.Menu(gui, menu, remove).PerformClick();
+				Assert.Equal(new[] { "Two" }, Titles(list));
+
+				Ui.Menu(gui, menu, manage).PerformClick();
+				Assert.Same(list, gui.MdiChildren.OfType<EntityManagerForm>().Single().Collection);
+				Exit(gui);
+			});
+			Assert.Equal("Select an item from the list first.", refused);
+		}
+
+		[Fact]
+		public void ManageVersionsAddsAVersionThroughItsEditor()
+		{
+			Ui.Run(new Entry(), gui =>
+			{
+				Ui.Menu(gui, "Products", "Manage Versions").PerformClick();
+				ManageProductVersionsEntityManagerForm manager = gui.MdiChildren.OfType<ManageProductVersionsEntityManagerForm>().Single();
+				Ui.When<ProductVersionDetailsEntityEditorForm>(editor => { ((TextBox)editor.GetFieldByName("Name")).Text = "1.0"; Ui.Click(editor, "OK"); });
+				Ui.Click(manager, "Add");
+				Assert.Equal(new[] { "1.0" }, Titles(Data(gui).AttrProductVersions));
+				Exit(gui);
+			});
+		}
+
+		private static ProductVersionEntity AddVersion(AppGui gui, string name)
+		{
+			ProductVersionEntity version = new ProductVersionEntity();
+			version.AttrName = name;
+			Data(gui).AttrProductVersions.Add(version);
+			return version;
+		}
+
+		private static IssueEntity AddIssue(ProductVersionEntity version, string subject, TesterEntity fixedBy, TesterEntity closedBy)
+		{
+			IssueEntity issue = new IssueEntity();
+			issue.AttrSubject = subject;
+			issue.AttrFixedBy = fixedBy;
+			issue.AttrClosedBy = closedBy;
+			version.AttrIssues.Add(issue);
+			return issue;
+		}
+
+		[Fact]
+		public void TrackIssuesAddsRemovesAndManagesTheIssuesOfAPickedVersion()
+		{
+			Ui.Run(new Entry(), gui =>
+			{
+				AddVersion(gui, "0.9");
+				ProductVersionEntity version = AddVersion(gui, "1.0");
+				TesterEntity tester = new TesterEntity();
+				tester.AttrName = "Tess";
+				Data(gui).AttrTesters.Add(tester);
+				foreach (string subject in new[] { "Crash", "Typo" })
+				{
+					Pick("1.0");
+					Ui.When<IssueDetailsEntityEditorForm>(editor =>
+					{
+						((TextBox)editor.GetFieldByName("Subject")).Text = subject;
+						Pick("Tess");
+						Ui.Find<Button>(editor, b => b.Tag is SingleItemSelectionState).PerformClick();
+						Ui.Click(editor, "OK");
+					});
+					Ui.Menu(gui, "Track Issues", "Add").PerformClick();
+				}
+				Assert.Equal(new[] { "Crash", "Typo" }, Titles(version.AttrIssues));
+				IssueEntity crash = (IssueEntity)version.AttrIssues[0];
+				Assert.Same(version, crash.AttrProductVersion);
+				Assert.Same(tester, crash.AttrDiscoveredBy);
+
+				Pick("1.0");
+				Pick("Crash");
+				Ui.Menu(gui, "Track Issues", "Remove").PerformClick();
+				Assert.Equal(new[] { "Typo" }, Titles(version.AttrIssues));
+
+				Pick("1.0");
+				Ui.Menu(gui, "Track Issues", "Manage").PerformClick();
+				Assert.Same(version.AttrIssues, gui.MdiChildren.OfType<ManageProductIssuesEntityManagerForm>().Single().Collection);
+				Exit(gui);
+			});
+		}
+
+		[Fact]
+		public void StatsListTheIssuesOfEveryVersionByStateReadOnly()
+		{
+			Ui.Run(new Entry(), gui =>
+			{
+				TesterEntity tester = new TesterEntity();
+				ProductVersionEntity first = AddVersion(gui, "1.0");
+				ProductVersionEntity second = AddVersion(gui, "2.0");
+				AddIssue(first, "open", null, null);
+				AddIssue(second, "fixed", tester, null);
+				AddIssue(first, "closed", null, tester);
+				AddIssue(second, "fixed and closed", tester, tester);
+				StatsManagementUserModuleDataHolder stats = (StatsManagementUserModuleDataHolder)gui.GetUserModule("StatsManagement").DataHolder;
+
+				Ui.Menu(gui, "Stats", "Open").PerformClick();
+				Assert.Equal(new[] { "open" }, Titles(stats.AttrOpenIssues));
+				Ui.Menu(gui, "Stats", "Fixed").PerformClick();
+				Assert.Equal(new[] { "fixed" }, Titles(stats.AttrFixedIssues));
+				Ui.Menu(gui, "Stats", "Closed").PerformClick();
+				Assert.Equal(new[] { "closed", "fixed and closed" }, Titles(stats.AttrClosedIssues));
+				Ui.Menu(gui, "Stats", "All").PerformClick();
+				Assert.Equal(4, stats.AttrAllIssues.Count);
+
+				ListSingleCatIssuesEntityManagerForm all = gui.MdiChildren.OfType<ListSingleCatIssuesEntityManagerForm>().Single(f => f.Collection == stats.AttrAllIssues);
+				Ui.Find<ListView>(all, l => true).Items[0].Selected = true;
+				bool readOnly = false;
+				Ui.When<IssueDetailsROEntityEditorForm>(editor => { readOnly = ((TextBox)editor.GetFieldByName("Subject")).ReadOnly; Ui.Click(editor, "Cancel"); });
+				Ui.Click(all, "Edit");
+				Assert.True(readOnly);
+				Exit(gui);
+			});
+		}
+	}
+}
