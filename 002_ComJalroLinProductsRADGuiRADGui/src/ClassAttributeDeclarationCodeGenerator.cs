@@ -1,4 +1,5 @@
 using System;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 
 using Com.JalroLin.Products.RADGui;
 using Com.JalroLin.Products.RADGui.RADGui;

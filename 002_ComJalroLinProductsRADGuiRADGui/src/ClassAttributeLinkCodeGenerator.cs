@@ -1,4 +1,5 @@
 using Com.JalroLin.Products.RADGui;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using Com.JalroLin.Products.RADGui.RADGui;
 using Com.JalroLin.Products.RADGui.RADGui.Generated.Entities;
 

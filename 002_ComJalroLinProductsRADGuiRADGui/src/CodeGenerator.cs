@@ -1,15 +1,14 @@
 using System;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using System.Windows.Forms;
 using System.Threading;
 using Com.JalroLin.IO;
 using Com.JalroLin.OS;
-using Com.JalroLin.Util.Serialization;
 using Com.JalroLin.Util.Text;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
 using Com.JalroLin.Products.RADGui.RADGui.User.Security;
 using Com.JalroLin.Products.RADGui.RADGui.Generated.Data;
 using Com.JalroLin.Products.RADGui.RADGui.Generated.Entities;
-using Com.JalroLin.Products.RADGui.RADGui.Generated.SqlClasses;
 
 
 namespace Com.JalroLin.Products.RADGui.RADGui

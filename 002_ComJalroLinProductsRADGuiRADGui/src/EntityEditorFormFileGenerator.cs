@@ -1,4 +1,5 @@
 using System;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using Com.JalroLin.IO;
 using Com.JalroLin.Util.Text;
 using Com.JalroLin.Products.RADGui.RADGui.Generated.Entities;

@@ -1,4 +1,5 @@
 using System;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;

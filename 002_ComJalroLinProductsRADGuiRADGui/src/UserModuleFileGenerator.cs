@@ -1,9 +1,9 @@
 using System;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using System.IO;
 using System.Text;
 
 using Com.JalroLin.IO;
-using Com.JalroLin.Util;
 using Com.JalroLin.Util.Text;
 using Com.JalroLin.Products.RADGui;
 using Com.JalroLin.Products.RADGui.RADGui;

@@ -9,7 +9,6 @@ using Com.JalroLin.Products.RADGui.RADGui.Generated.Modules.Data;
 
 using Com.JalroLin.Products.RADGui.RADGui.User.Events;
 using Com.JalroLin.Products.RADGui.RADGui.User.Modules;
-using Com.JalroLin.Products.RADGui.RADGui.User.Modules.Data;
 
 namespace Com.JalroLin.Products.RADGui.RADGui.User
 {

@@ -18,7 +18,8 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Entities
             ApplicationHandlers,
             Entry,
             EntityManagerForm,
-            EntityEditorForm
+            EntityEditorForm,
+            EntityEditorFormEventHandlers
         }
         /// <summary>
         /// Maps an artifact kind to the .cs path under basePath. Files under Generated are meant
@@ -56,6 +57,9 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Entities
                     return basePath + @"\Generated\Gui\Forms\" + GetTypeProperName(type, name) + ".cs";
                 case IdentifierTypeEnum.EntityEditorForm:
                     return basePath + @"\Generated\Gui\Forms\" + GetTypeProperName(type, name) + ".cs";
+                // Hand-written hooks of an editor form, kept under User like the modules.
+                case IdentifierTypeEnum.EntityEditorFormEventHandlers:
+                    return basePath + @"\User\Gui\Forms\Events\" + GetTypeProperName(type, name) + ".cs";
 
             }
             // Reached by UserModuleService and Type, which have no folder. Callers must handle
@@ -97,8 +101,90 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Entities
                     return typeName + "EntityManagerForm";
                 case IdentifierTypeEnum.EntityEditorForm:
                     return typeName + "EntityEditorForm";
+                case IdentifierTypeEnum.EntityEditorFormEventHandlers:
+                    return typeName + "EntityEditorFormEventHandlers";
             }
             return null;
+        }
+
+        /// <summary>
+        /// The types a field or variable can have besides entities and EntityCollection, as the
+        /// designer's type lists offer them, with the C# type each is generated as.
+        /// </summary>
+        private static readonly string[,] baseTypes = {
+            { "int", "int", "0" },
+            { "int64", "Int64", "0" },
+            { "float", "float", "0" },
+            { "double", "double", "0" },
+            { "string", "string", "\"\"" },
+            { "boolean", "bool", "false" },
+            { "Date", "DateTime", "DateTime.Now" },
+            { "Time", "DateTime", "DateTime.Now" },
+            { "DateTime", "DateTime", "DateTime.Now" }
+        };
+
+        private static int BaseTypeIndex(string type)
+        {
+            for (int i = 0; i < baseTypes.GetLength(0); i++)
+            {
+                if (baseTypes[i, 0] == type)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// True for a name that can stand as a C# identifier; false for an empty one.
+        /// </summary>
+        public static bool IsValidIdentifier(string name)
+        {
+            return name != null && name != "" && new Microsoft.CSharp.CSharpCodeProvider().IsValidIdentifier(name);
+        }
+
+        public static bool IsBaseType(string type)
+        {
+            return BaseTypeIndex(type) >= 0;
+        }
+
+        /// <summary>
+        /// The C# type of a designer type: a base type's C# name, EntityCollection as it is, and
+        /// an entity's class name.
+        /// </summary>
+        public static string BaseTypeName(string type)
+        {
+            int i = BaseTypeIndex(type);
+            if (i >= 0)
+            {
+                return baseTypes[i, 1];
+            }
+            return type == "EntityCollection" ? type : GetTypeProperName(IdentifierTypeEnum.Entity, type);
+        }
+
+        /// <summary>
+        /// The C# expression a base type starts with: the given init value when there is one,
+        /// else the type's default.
+        /// </summary>
+        public static string BaseTypeInit(string type, string subType, string initValue)
+        {
+            if (initValue != null && initValue.Trim() != "")
+            {
+                return initValue;
+            }
+            return baseTypes[BaseTypeIndex(type), 2];
+        }
+
+        /// <summary>
+        /// Makes a description fit inside a one-line XML doc comment.
+        /// </summary>
+        public static string MakeComment(string text)
+        {
+            if (text == null)
+            {
+                return "";
+            }
+            return System.Security.SecurityElement.Escape(text).Replace("\r\n", " ").Replace("\n", " ").Replace("\r", " ");
         }
     }
 }

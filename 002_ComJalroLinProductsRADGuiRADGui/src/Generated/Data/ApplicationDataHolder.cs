@@ -1,4 +1,3 @@
-using Com.JalroLin.Products.RADGui.RADGuiLib.Commons.Converters;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Data;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using Com.JalroLin.Products.RADGui.RADGui.Generated.Entities;

@@ -1,8 +1,5 @@
 using System;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
-using Com.JalroLin.Products.RADGui.RADGuiLib.UI.Controls;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Utils;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Control;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Data;
 
 namespace Com.JalroLin.Products.RADGui.RADGui.Generated.Entities

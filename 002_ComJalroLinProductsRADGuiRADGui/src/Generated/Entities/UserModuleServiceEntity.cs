@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Data;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Utilities;
 
 namespace Com.JalroLin.Products.RADGui.RADGui.Generated.Entities {
 	/// <summary>

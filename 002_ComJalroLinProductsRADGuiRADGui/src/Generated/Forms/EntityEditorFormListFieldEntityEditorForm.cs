@@ -5,7 +5,6 @@ using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Data;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms;
-using Com.JalroLin.Products.RADGui.RADGui.Generated.Import;
 using Com.JalroLin.Products.RADGui.RADGui.Generated.Entities;
 using Com.JalroLin.Products.RADGui.RADGui.Generated.Data;
 using Com.JalroLin.Products.RADGui.RADGui.User.Forms.Events;
@@ -75,6 +74,9 @@ namespace Com.JalroLin.Products.RADGui.RADGui.Generated.Forms
 
             //GlobalCollection
             CreateSingleItemSelection ("GlobalCollection", "GlobalCollection:", "value of \"GlobalCollection\"");
+
+            //InitValue
+            CreateTextBox( "InitValue", "InitValue:", "Enter a value for \"InitValue\"", false );
         }
 
         /// <summary>
@@ -164,6 +166,9 @@ namespace Com.JalroLin.Products.RADGui.RADGui.Generated.Forms
             ssGlobalCollection.Form.HeaderDescription = "Items available";
             ssGlobalCollection.Collection = new EntityCollection(((RADGui.Generated.Data.ApplicationDataHolder)ApplicationDataHolder).Attr_GlobalVariables);
             UpdateSingleItemSelection( ssGlobalCollection);
+
+            //InitValue
+            ((TextBox) GetFieldByName( "InitValue")).Text = entity.Attr_InitValue;
         }
 
         /// <summary>
@@ -206,6 +211,9 @@ namespace Com.JalroLin.Products.RADGui.RADGui.Generated.Forms
             //GlobalCollection
             SingleItemSelectionState ssGlobalCollection = (SingleItemSelectionState) GetFieldByName ("GlobalCollection");
             entity.Attr_GlobalCollection = (GlobalVariableEntity) ssGlobalCollection.SelectedEntity;
+
+            //InitValue
+            entity.Attr_InitValue = ((TextBox) GetFieldByName( "InitValue")).Text;
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Data;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms;
-using Com.JalroLin.Products.RADGui.RADGui.Generated.Import;
 using Com.JalroLin.Products.RADGui.RADGui.Generated.Entities;
 using Com.JalroLin.Products.RADGui.RADGui.Generated.Data;
 using Com.JalroLin.Products.RADGui.RADGui.User.Forms.Events;

@@ -2,11 +2,9 @@ using System.Windows.Forms;
 
 using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
-using Com.JalroLin.Products.RADGui.RADGuiLib.EntityConverter;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms.Events;
 using Com.JalroLin.Products.RADGui.RADGui.Generated.Data;
-using Com.JalroLin.Products.RADGui.RADGui.Generated.Forms.Events;
 using Com.JalroLin.Products.RADGui.RADGui.User.Forms.Events;
 
 

@@ -6,7 +6,6 @@ using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms;
 using Com.JalroLin.Products.RADGui.RADGui.Generated.Data;
-using Com.JalroLin.Products.RADGui.RADGui.Generated.Forms.Events;
 
 
 namespace Com.JalroLin.Products.RADGui.RADGui.Generated.Forms

@@ -47,7 +47,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Events
             try
             {
                 RegistryNode key;
-                key = RegistryManager.Open(RegistryManager.RootType.CurrentUser);
+                key = RegistryManager.Open(RegistryManager.RootType.CurrentUserProgramRoot);
                 // Written on every start, so the value always reflects the last version run by
                 // this user.
                 key["ProductVersion"] = System.Windows.Forms.Application.ProductVersion;

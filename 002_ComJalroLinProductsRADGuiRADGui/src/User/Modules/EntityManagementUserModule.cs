@@ -5,7 +5,6 @@ using Com.JalroLin.Products.RADGui.RADGui.Generated.Modules;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms;
-using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Grids;
 
 namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules
 {

@@ -1,4 +1,5 @@
 using System;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
