@@ -26,16 +26,6 @@ namespace RADGui.Tests
 			Ui.Menu(gui, "File", "Exit").PerformClick();
 		}
 
-		/// <summary>Answers the next picker by choosing the entity with that title.</summary>
-		private static void Pick(string title)
-		{
-			Ui.When<EntitySelectForm>(picker =>
-			{
-				Ui.Find<ListView>(picker, l => true).Items.Cast<ListViewItem>().Single(i => i.Text == title).Selected = true;
-				Ui.Click(picker, "OK");
-			});
-		}
-
 		private static string[] Titles(EntityCollection collection)
 		{
 			return collection.List.Cast<Entity>().Select(e => e.Title).ToArray();
@@ -81,7 +71,7 @@ namespace RADGui.Tests
 					Ui.Click(picker, "Cancel");
 				});
 				Ui.Menu(gui, menu, remove).PerformClick();
-				Pick("One");
+				Ui.Pick("One");
 				Ui.Menu(gui, menu, remove).PerformClick();
 				Assert.Equal(new[] { "Two" }, Titles(list));
 
@@ -136,11 +126,11 @@ namespace RADGui.Tests
 				Data(gui).AttrTesters.Add(tester);
 				foreach (string subject in new[] { "Crash", "Typo" })
 				{
-					Pick("1.0");
+					Ui.Pick("1.0");
 					Ui.When<IssueDetailsEntityEditorForm>(editor =>
 					{
 						((TextBox)editor.GetFieldByName("Subject")).Text = subject;
-						Pick("Tess");
+						Ui.Pick("Tess");
 						Ui.Find<Button>(editor, b => b.Tag is SingleItemSelectionState).PerformClick();
 						Ui.Click(editor, "OK");
 					});
@@ -151,12 +141,12 @@ namespace RADGui.Tests
 				Assert.Same(version, crash.AttrProductVersion);
 				Assert.Same(tester, crash.AttrDiscoveredBy);
 
-				Pick("1.0");
-				Pick("Crash");
+				Ui.Pick("1.0");
+				Ui.Pick("Crash");
 				Ui.Menu(gui, "Track Issues", "Remove").PerformClick();
 				Assert.Equal(new[] { "Typo" }, Titles(version.AttrIssues));
 
-				Pick("1.0");
+				Ui.Pick("1.0");
 				Ui.Menu(gui, "Track Issues", "Manage").PerformClick();
 				Assert.Same(version.AttrIssues, gui.MdiChildren.OfType<ManageProductIssuesEntityManagerForm>().Single().Collection);
 				Exit(gui);

@@ -32,6 +32,31 @@ namespace RADGui.Tests
 			}));
 		}
 
+		/// <summary>Answers the next file dialog with path, or cancels it when path is null.</summary>
+		public static void AnswerFile(string path)
+		{
+			pending.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "DialogForm", f =>
+			{
+				if (path == null)
+				{
+					Click(f, "Cancel");
+					return;
+				}
+				Find<ComboBox>(f, c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				Find<Button>(f, b => b.Text == "Save" || b.Text == "Open").PerformClick();
+			}));
+		}
+
+		/// <summary>Answers the next picker by choosing the entity with that title.</summary>
+		public static void Pick(string title)
+		{
+			When<Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms.EntitySelectForm>(picker =>
+			{
+				Find<ListView>(picker, l => true).Items.Cast<ListViewItem>().Single(i => i.Text == title).Selected = true;
+				Click(picker, "OK");
+			});
+		}
+
 		public static string MessageText(Form box)
 		{
 			FieldInfo field = box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).First(fi => fi.FieldType == typeof(string) && fi.Name.Contains("text"));
@@ -39,15 +64,14 @@ namespace RADGui.Tests
 		}
 
 		/// <summary>Starts a program and runs script once its main window is up; the script must close it.</summary>
-		public static void Run(GuiApplication app, Action<AppGui> script)
+		public static void Run(GuiApplication app, Action<AppGui> script, params string[] args)
 		{
 			failures.Clear();
-			pending.Clear();
 			When<AppGui>(gui => script(gui));
 			When<SoftwareFailureForm>(f => { failures.Add(f.Controls.OfType<TextBox>().First().Text); f.Close(); });
 			started = DateTime.Now;
 			Timer timer = StartTimer();
-			app.Run(new string[0]);
+			app.Run(args);
 			timer.Dispose();
 			pending.Clear();
 			if (failures.Count > 0) throw new Exception(string.Join("\n", failures));

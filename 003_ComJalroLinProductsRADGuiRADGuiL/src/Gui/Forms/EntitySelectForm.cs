@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
@@ -80,11 +81,15 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 				MessageBox.Show("Select an item from the list first.", "Nothing selected", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
-			selectedEntities = new EntityCollection(collection.Type);
+			// Some collections carry no type name, so the type is copied rather than required.
+			ArrayList chosen = new ArrayList();
 			foreach (ListViewItem item in listView.SelectedItems)
 			{
-				selectedEntities.Add((Entity)item.Tag);
+				chosen.Add(item.Tag);
 			}
+			selectedEntities = new EntityCollection();
+			selectedEntities.Type = collection.Type;
+			selectedEntities.List = chosen;
 			this.DialogResult = DialogResult.OK;
 		}
 
