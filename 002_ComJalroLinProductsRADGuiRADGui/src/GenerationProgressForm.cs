@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Com.JalroLin.Products.RADGui.RADGui
@@ -42,15 +43,19 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 			StartPosition = FormStartPosition.CenterScreen;
 			ShowInTaskbar = false;
 			ClientSize = new Size(580, 360);
-			// The handle is made now, on this thread, so the worker can post to it at once.
-			CreateHandle();
 		}
+
+		/// <summary>
+		/// The thread that made the form; the worker may report before the form has a handle,
+		/// so updates are posted through this thread's context rather than the form.
+		/// </summary>
+		private SynchronizationContext owner = SynchronizationContext.Current;
 
 		private void OnOwnThread(MethodInvoker action)
 		{
-			if (InvokeRequired)
+			if (owner != null && SynchronizationContext.Current != owner)
 			{
-				BeginInvoke(action);
+				owner.Post(delegate { action(); }, null);
 			}
 			else
 			{

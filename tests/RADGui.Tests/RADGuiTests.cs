@@ -69,7 +69,7 @@ namespace RADGui.Tests
 				Text(f, "Name", "Shop");
 				Text(f, "Description", "A shop");
 				Text(f, "NameSpace", "Shop");
-				Text(f, "OutputPath", Path.Combine(Dir, "out"));
+				Text(f, "OutputPath", Path.ChangeExtension(file, null) + "-out");
 				Ui.Click(f, "OK");
 			});
 			Ui.AnswerFile(file);

@@ -1,0 +1,1 @@
+mcs -nologo -target:winexe -debug -recurse:"*.cs" -r:bin/Debug/RADGuiLib.dll -r:System.Windows.Forms.dll -r:System.Drawing.dll -r:System.Xml.dll -resource:Resources/images.resources,images.resources -win32icon:Resources/App.ico -out:bin/Debug/Application.exe
