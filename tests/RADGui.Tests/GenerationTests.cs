@@ -50,8 +50,7 @@ namespace RADGui.Tests
 				RADGuiTests.BuildProject(gui);
 				first = Generate(gui);
 				second = Generate(gui);
-				Ui.Answer(DialogResult.No);
-				Ui.Menu(gui, "File", "Exit").PerformClick();
+				Ui.Exit(gui, DialogResult.No);
 			});
 			Assert.Contains("Created " + output + "/Generated/Entities/ShopEntity.cs", first);
 			Assert.Contains("Created " + output + "/Generated/Gui/Forms/ShopManagerEntityManagerForm.cs", first);
@@ -86,8 +85,7 @@ namespace RADGui.Tests
 				Ui.Click(manager, "Edit");
 				Assert.Equal("Corner", list.Items[0].Text);
 				Assert.Equal("Corner", manager.Collection[0].Title);
-				Ui.Answer(DialogResult.OK);
-				Ui.Menu(gui, "File", "Exit").PerformClick();
+				Ui.Exit(gui);
 			});
 		}
 
@@ -118,8 +116,7 @@ namespace RADGui.Tests
 					Ui.Click(f, "OK");
 				});
 				Ui.Menu(gui, "Project", "Generate Code").PerformClick();
-				Ui.Answer(DialogResult.No);
-				Ui.Menu(gui, "File", "Exit").PerformClick();
+				Ui.Exit(gui, DialogResult.No);
 			});
 			Assert.Equal(new[] { "Error: Max User modules for unregistered version is 4 !" }, lines.Where(l => l.StartsWith("Error")));
 			Assert.False(Directory.Exists(Path.Combine(output, "Generated")));

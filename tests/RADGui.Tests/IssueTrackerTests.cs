@@ -20,17 +20,6 @@ namespace RADGui.Tests
 			return (ApplicationDataHolder)gui.ApplicationDataHolder;
 		}
 
-		private static void Exit(AppGui gui)
-		{
-			Ui.Answer(DialogResult.OK);
-			Ui.Menu(gui, "File", "Exit").PerformClick();
-		}
-
-		private static string[] Titles(EntityCollection collection)
-		{
-			return collection.List.Cast<Entity>().Select(e => e.Title).ToArray();
-		}
-
 		[Fact]
 		public void MainWindowShowsItsMenusAboutAndExit()
 		{
@@ -62,7 +51,7 @@ namespace RADGui.Tests
 					Ui.When<EntityEditorForm>(editor => { ((TextBox)editor.GetFieldByName("Name")).Text = name; Ui.Click(editor, "OK"); });
 					Ui.Menu(gui, menu, add).PerformClick();
 				}
-				Assert.Equal(new[] { "One", "Two" }, Titles(list));
+				Assert.Equal(new[] { "One", "Two" }, Ui.Titles(list));
 
 				Ui.When<EntitySelectForm>(picker =>
 				{
@@ -73,11 +62,11 @@ namespace RADGui.Tests
 				Ui.Menu(gui, menu, remove).PerformClick();
 				Ui.Pick("One");
 				Ui.Menu(gui, menu, remove).PerformClick();
-				Assert.Equal(new[] { "Two" }, Titles(list));
+				Assert.Equal(new[] { "Two" }, Ui.Titles(list));
 
 				Ui.Menu(gui, menu, manage).PerformClick();
 				Assert.Same(list, gui.MdiChildren.OfType<EntityManagerForm>().Single().Collection);
-				Exit(gui);
+				Ui.Exit(gui);
 			});
 			Assert.Equal("Select an item from the list first.", refused);
 		}
@@ -91,8 +80,8 @@ namespace RADGui.Tests
 				ManageProductVersionsEntityManagerForm manager = gui.MdiChildren.OfType<ManageProductVersionsEntityManagerForm>().Single();
 				Ui.When<ProductVersionDetailsEntityEditorForm>(editor => { ((TextBox)editor.GetFieldByName("Name")).Text = "1.0"; Ui.Click(editor, "OK"); });
 				Ui.Click(manager, "Add");
-				Assert.Equal(new[] { "1.0" }, Titles(Data(gui).AttrProductVersions));
-				Exit(gui);
+				Assert.Equal(new[] { "1.0" }, Ui.Titles(Data(gui).AttrProductVersions));
+				Ui.Exit(gui);
 			});
 		}
 
@@ -136,7 +125,7 @@ namespace RADGui.Tests
 					});
 					Ui.Menu(gui, "Track Issues", "Add").PerformClick();
 				}
-				Assert.Equal(new[] { "Crash", "Typo" }, Titles(version.AttrIssues));
+				Assert.Equal(new[] { "Crash", "Typo" }, Ui.Titles(version.AttrIssues));
 				IssueEntity crash = (IssueEntity)version.AttrIssues[0];
 				Assert.Same(version, crash.AttrProductVersion);
 				Assert.Same(tester, crash.AttrDiscoveredBy);
@@ -144,12 +133,12 @@ namespace RADGui.Tests
 				Ui.Pick("1.0");
 				Ui.Pick("Crash");
 				Ui.Menu(gui, "Track Issues", "Remove").PerformClick();
-				Assert.Equal(new[] { "Typo" }, Titles(version.AttrIssues));
+				Assert.Equal(new[] { "Typo" }, Ui.Titles(version.AttrIssues));
 
 				Ui.Pick("1.0");
 				Ui.Menu(gui, "Track Issues", "Manage").PerformClick();
 				Assert.Same(version.AttrIssues, gui.MdiChildren.OfType<ManageProductIssuesEntityManagerForm>().Single().Collection);
-				Exit(gui);
+				Ui.Exit(gui);
 			});
 		}
 
@@ -168,11 +157,11 @@ namespace RADGui.Tests
 				StatsManagementUserModuleDataHolder stats = (StatsManagementUserModuleDataHolder)gui.GetUserModule("StatsManagement").DataHolder;
 
 				Ui.Menu(gui, "Stats", "Open").PerformClick();
-				Assert.Equal(new[] { "open" }, Titles(stats.AttrOpenIssues));
+				Assert.Equal(new[] { "open" }, Ui.Titles(stats.AttrOpenIssues));
 				Ui.Menu(gui, "Stats", "Fixed").PerformClick();
-				Assert.Equal(new[] { "fixed" }, Titles(stats.AttrFixedIssues));
+				Assert.Equal(new[] { "fixed" }, Ui.Titles(stats.AttrFixedIssues));
 				Ui.Menu(gui, "Stats", "Closed").PerformClick();
-				Assert.Equal(new[] { "closed", "fixed and closed" }, Titles(stats.AttrClosedIssues));
+				Assert.Equal(new[] { "closed", "fixed and closed" }, Ui.Titles(stats.AttrClosedIssues));
 				Ui.Menu(gui, "Stats", "All").PerformClick();
 				Assert.Equal(4, stats.AttrAllIssues.Count);
 
@@ -182,7 +171,7 @@ namespace RADGui.Tests
 				Ui.When<IssueDetailsROEntityEditorForm>(editor => { readOnly = ((TextBox)editor.GetFieldByName("Subject")).ReadOnly; Ui.Click(editor, "Cancel"); });
 				Ui.Click(all, "Edit");
 				Assert.True(readOnly);
-				Exit(gui);
+				Ui.Exit(gui);
 			});
 		}
 	}

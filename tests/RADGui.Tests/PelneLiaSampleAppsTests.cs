@@ -31,12 +31,6 @@ namespace RADGui.Tests
 			Ui.Click(manager, "Add");
 		}
 
-		private static void Exit(AppGui gui)
-		{
-			Ui.Answer(DialogResult.OK);
-			Ui.Menu(gui, "File", "Exit").PerformClick();
-		}
-
 		private static SampleEntityEntity[] Global(AppGui gui)
 		{
 			return ((ApplicationDataHolder)gui.ApplicationDataHolder).AttrEntityCollectionGlobalVariable.List.Cast<SampleEntityEntity>().ToArray();
@@ -52,7 +46,7 @@ namespace RADGui.Tests
 				Ui.Answer(DialogResult.Cancel, text => asked = text);
 				Ui.Menu(gui, "File", "Exit").PerformClick();
 				Assert.True(gui.Visible);
-				Exit(gui);
+				Ui.Exit(gui);
 			});
 			Assert.Equal("Close this application?", asked);
 		}
@@ -83,7 +77,7 @@ namespace RADGui.Tests
 				Ui.Click(manager, "Remove");
 				Assert.Empty(list.Items);
 				Assert.Empty(Global(gui));
-				Exit(gui);
+				Ui.Exit(gui);
 			});
 		}
 
@@ -105,7 +99,7 @@ namespace RADGui.Tests
 				Ui.Click(manager, "Add");
 				Assert.True(stayedOpen);
 				Assert.Equal(2.5, Global(gui).Single().AttrDoubleField);
-				Exit(gui);
+				Ui.Exit(gui);
 			});
 		}
 
@@ -142,7 +136,7 @@ namespace RADGui.Tests
 				Assert.Equal("Target", owner.AttrEntityField.AttrStringField);
 				Assert.Equal("Child", ((SampleEntityEntity)owner.AttrEntityCollectionField[0]).AttrStringField);
 				Assert.Contains(Ui.Find<ListView>(manager, l => true).Items.Cast<ListViewItem>(), i => i.Text == "Target" && i.SubItems[1].Text == "Owner");
-				Exit(gui);
+				Ui.Exit(gui);
 			});
 			Assert.Equal("Select an item from the list first.", refused);
 		}
@@ -163,7 +157,7 @@ namespace RADGui.Tests
 				OpenManager(gui);
 				Ui.Menu(gui, "Windows", "Close").PerformClick();
 				Assert.Empty(gui.MdiChildren);
-				Exit(gui);
+				Ui.Exit(gui);
 			});
 			Assert.Equal("Window already open", warned);
 		}

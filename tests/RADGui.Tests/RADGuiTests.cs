@@ -139,11 +139,6 @@ namespace RADGui.Tests
 			Ui.Menu(gui, "User Modules", "Add User module").PerformClick();
 		}
 
-		private static string[] Names(EntityCollection collection)
-		{
-			return collection.List.Cast<Entity>().Select(e => e.Title).ToArray();
-		}
-
 		private static string FreshFile(string name)
 		{
 			Directory.CreateDirectory(Dir);
@@ -201,7 +196,7 @@ namespace RADGui.Tests
 			{
 				EntityEntity customer = (EntityEntity)Data(gui).Attr_Entities[0];
 				Assert.Equal("Customer", customer.Attr_Name);
-				Assert.Equal(new[] { "Name", "Age" }, Names(customer.Attr_Fields));
+				Assert.Equal(new[] { "Name", "Age" }, Ui.Titles(customer.Attr_Fields));
 				Assert.Same(customer.Attr_Fields[0], customer.Attr_Title);
 			};
 			Start(gui =>
@@ -212,8 +207,7 @@ namespace RADGui.Tests
 				Ui.AnswerFile(file);
 				Ui.Menu(gui, "File", "Open Project").PerformClick();
 				check(gui);
-				Ui.Answer(DialogResult.No);
-				Ui.Menu(gui, "File", "Exit").PerformClick();
+				Ui.Exit(gui, DialogResult.No);
 			}, file);
 		}
 
@@ -233,13 +227,13 @@ namespace RADGui.Tests
 				Ui.Menu(gui, "Entities", "Add Entity").PerformClick();
 				BuildProject(gui);
 				ProjectEntity project = Data(gui).Attr_Project;
-				Assert.Equal(new[] { "Customer", "Shop" }, Names(project.Attr_Entities));
-				Assert.Equal(new[] { "CustomerEditor", "ShopEditor" }, Names(project.Attr_EditorForms));
-				Assert.Equal(new[] { "CustomerManager", "ShopManager" }, Names(project.Attr_ManagerForms));
+				Assert.Equal(new[] { "Customer", "Shop" }, Ui.Titles(project.Attr_Entities));
+				Assert.Equal(new[] { "CustomerEditor", "ShopEditor" }, Ui.Titles(project.Attr_EditorForms));
+				Assert.Equal(new[] { "CustomerManager", "ShopManager" }, Ui.Titles(project.Attr_ManagerForms));
 				EntityEditorFormEntity shopEditor = (EntityEditorFormEntity)project.Attr_EditorForms[1];
 				Assert.Equal("theEntity.AttrCustomers", ((ListFieldEntity)shopEditor.Attr_ListFields[2]).Attr_InitValue);
 				UserModuleEntity module = (UserModuleEntity)project.Attr_UserModules[0];
-				Assert.Equal(new[] { "ShowShops" }, Names(module.Attr_Services));
+				Assert.Equal(new[] { "ShowShops" }, Ui.Titles(module.Attr_Services));
 				Assert.Equal("ShopManager", ((MenuEntity)module.Attr_Menus[0]).Attr_TargetForm.Attr_Name);
 
 				Ui.When<ProjectValidationStatusForm>(f =>
@@ -258,7 +252,7 @@ namespace RADGui.Tests
 				}
 				Ui.Pick("Customer");
 				Ui.Menu(gui, "Entities", "Remove Entity").PerformClick();
-				Assert.Equal(new[] { "Shop" }, Names(project.Attr_Entities));
+				Assert.Equal(new[] { "Shop" }, Ui.Titles(project.Attr_Entities));
 				Ui.Pick("Shops");
 				Ui.Menu(gui, "User Modules", "Remove User module").PerformClick();
 				Assert.Equal(0, project.Attr_UserModules.Count);
@@ -270,8 +264,7 @@ namespace RADGui.Tests
 				Ui.Menu(gui, "User Modules", "Manage User modules").PerformClick();
 				Assert.Equal(new[] { project.Attr_Entities, project.Attr_GlobalVariables, project.Attr_EditorForms, project.Attr_ManagerForms, project.Attr_UserModules },
 					gui.MdiChildren.Cast<EntityManagerForm>().Select(m => m.Collection));
-				Ui.Answer(DialogResult.No);
-				Ui.Menu(gui, "File", "Exit").PerformClick();
+				Ui.Exit(gui, DialogResult.No);
 			});
 		}
 
@@ -299,8 +292,7 @@ namespace RADGui.Tests
 				Ui.When<CompanyInfoEntityEditorForm>(f => { Assert.Equal("Acme", ((TextBox)f.GetFieldByName("Name")).Text); Ui.Click(f, "Cancel"); });
 				click.Invoke(items[6], new object[] { items[6], EventArgs.Empty });
 				Assert.Equal(FormWindowState.Normal, guide.WindowState);
-				Ui.Answer(DialogResult.No);
-				Ui.Menu(gui, "File", "Exit").PerformClick();
+				Ui.Exit(gui, DialogResult.No);
 			});
 		}
 

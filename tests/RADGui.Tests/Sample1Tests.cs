@@ -11,12 +11,6 @@ namespace RADGui.Tests
 {
 	public class Sample1Tests
 	{
-		private static void Exit(AppGui gui)
-		{
-			Ui.Answer(DialogResult.OK);
-			Ui.Menu(gui, "File", "Exit").PerformClick();
-		}
-
 		[Fact]
 		public void MainWindowShowsItsMenusAndExitAsksBeforeClosing()
 		{
@@ -38,7 +32,7 @@ namespace RADGui.Tests
 			{
 				Ui.Answer(DialogResult.OK, text => shown = text);
 				Ui.Menu(gui, "Dummy", "Dummy#1", "Dummy #2").PerformClick();
-				Exit(gui);
+				Ui.Exit(gui);
 			});
 			Assert.Equal("The feature your are trying to use is not implemented yet.", shown);
 		}
@@ -62,7 +56,7 @@ namespace RADGui.Tests
 				list.Items[0].Selected = true;
 				Ui.Click(manager, "Remove");
 				Assert.Equal(0, manager.Collection.Count);
-				Exit(gui);
+				Ui.Exit(gui);
 			});
 		}
 	}

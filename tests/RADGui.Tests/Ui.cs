@@ -124,6 +124,19 @@ namespace RADGui.Tests
 			}
 		}
 
+		/// <summary>Chooses File > Exit, answering the question it asks with answer.</summary>
+		public static void Exit(AppGui gui, DialogResult answer = DialogResult.OK)
+		{
+			Answer(answer);
+			Menu(gui, "File", "Exit").PerformClick();
+		}
+
+		/// <summary>The titles of a collection's entities, in order.</summary>
+		public static string[] Titles(Com.JalroLin.Products.RADGui.RADGuiLib.Entities.EntityCollection collection)
+		{
+			return collection.List.Cast<Com.JalroLin.Products.RADGui.RADGuiLib.Entities.Entity>().Select(e => e.Title).ToArray();
+		}
+
 		public static MenuItem Menu(AppGui gui, params string[] path)
 		{
 			Menu menu = gui.Menu;

@@ -236,17 +236,26 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 		}
 
 		/// <summary>
-		/// Shows the form modally.
+		/// Sets the form up and registers it with the main window; false when a window over the
+		/// same collection is already open (the main window then warns).
 		/// </summary>
-		public DialogResult Execute()
+		private bool Open()
 		{
 			Prepare();
 			if (this.Gui.IsWindowOpen(this, Key))
 			{
-				return DialogResult.Cancel;
+				return false;
 			}
 			this.Gui.RegisterWindowOpen(this, Key);
-			return this.ShowDialog();
+			return true;
+		}
+
+		/// <summary>
+		/// Shows the form modally.
+		/// </summary>
+		public DialogResult Execute()
+		{
+			return Open() ? this.ShowDialog() : DialogResult.Cancel;
 		}
 
 		public DialogResult Execute(bool modal)
@@ -259,13 +268,11 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 		/// </summary>
 		public DialogResult ExecuteMdi()
 		{
-			Prepare();
-			if (this.Gui.IsWindowOpen(this, Key))
+			if (!Open())
 			{
 				return DialogResult.Cancel;
 			}
 			this.MdiParent = this.Gui;
-			this.Gui.RegisterWindowOpen(this, Key);
 			this.Show();
 			return DialogResult.OK;
 		}
