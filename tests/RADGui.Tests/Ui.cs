@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Menus;
 
@@ -15,6 +16,21 @@ namespace RADGui.Tests
 	{
 		private static readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> pending = new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
 		private static readonly List<string> failures = new List<string>();
+
+		/// <summary>
+		/// Mono saves a registry key from a timer some seconds after it changes; when the test domain
+		/// unloads during such a save, the key's file stays open and the unload fails. Save them all first.
+		/// </summary>
+		static Ui()
+		{
+			AppDomain.CurrentDomain.DomainUnload += (s, e) => Flush(Registry.CurrentUser.OpenSubKey("Software"));
+		}
+
+		private static void Flush(RegistryKey key)
+		{
+			foreach (string name in key.GetSubKeyNames()) Flush(key.OpenSubKey(name));
+			key.Flush();
+		}
 
 		/// <summary>Runs act on the next window of type T that shows.</summary>
 		public static void When<T>(Action<T> act) where T : Form
