@@ -19,7 +19,6 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 		private Entity parentEntity;
 		private MultipleItemCollectionState multipleItemCollectionState;
 		private bool manageOrder = false;
-		private string title;
 		private string[] headerDescription = new string[0];
 		private TitlePanel titlePanel = new TitlePanel();
 		private ListView listView = new ListView();
@@ -38,12 +37,8 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 
 		public string Title
 		{
-			get { return title; }
-			set
-			{
-				title = value;
-				this.Text = value;
-			}
+			get { return this.Text; }
+			set { this.Text = value; }
 		}
 
 		/// <summary>

@@ -15,7 +15,6 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 		private EntityCollection collection;
 		private EntityCollection selectedEntities;
 		private SingleItemSelectionState singleItemSelectionState;
-		private string title;
 		private TitlePanel titlePanel = new TitlePanel();
 		private ListView listView = new ListView();
 
@@ -27,12 +26,8 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 
 		public string Title
 		{
-			get { return title; }
-			set
-			{
-				title = value;
-				this.Text = value;
-			}
+			get { return this.Text; }
+			set { this.Text = value; }
 		}
 
 		/// <summary>

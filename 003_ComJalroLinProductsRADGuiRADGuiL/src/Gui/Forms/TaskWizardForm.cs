@@ -10,7 +10,6 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 	public class TaskWizardForm : ApplicationFormBase
 	{
 		private TaskWizardItemCollection items = new TaskWizardItemCollection();
-		private string title;
 		private TitlePanel titlePanel = new TitlePanel();
 		private Panel panel = new Panel();
 		private ToolTip toolTip = new ToolTip();
@@ -21,12 +20,8 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 
 		public string Title
 		{
-			get { return title; }
-			set
-			{
-				title = value;
-				this.Text = value;
-			}
+			get { return this.Text; }
+			set { this.Text = value; }
 		}
 
 		public TaskWizardForm(AppGui mdiContainer) : base(mdiContainer)
