@@ -77,11 +77,11 @@ namespace RADGui.Tests
 				EntityManagerForm manager = gui.MdiChildren.OfType<EntityManagerForm>().Single();
 				Assert.Equal("ShopManager", manager.Text);
 				ListView list = Ui.Find<ListView>(manager, l => true);
-				Ui.When<EntityEditorForm>(editor => { RADGuiTests.Text(editor, "Title", "Main"); Ui.Click(editor, "OK"); });
+				Ui.When<EntityEditorForm>(editor => { Ui.Text(editor, "Title", "Main"); Ui.Click(editor, "OK"); });
 				Ui.Click(manager, "Add");
 				Assert.Equal("Main", list.Items[0].Text);
 				list.Items[0].Selected = true;
-				Ui.When<EntityEditorForm>(editor => { RADGuiTests.Text(editor, "Title", "Corner"); Ui.Click(editor, "OK"); });
+				Ui.When<EntityEditorForm>(editor => { Ui.Text(editor, "Title", "Corner"); Ui.Click(editor, "OK"); });
 				Ui.Click(manager, "Edit");
 				Assert.Equal("Corner", list.Items[0].Text);
 				Assert.Equal("Corner", manager.Collection[0].Title);

@@ -26,11 +26,10 @@ namespace RADGui.Tests
 			string about = null, asked = null;
 			Ui.Run(new Entry(), gui =>
 			{
-				Assert.Equal(new[] { "File", "Products", "Developers", "Track Issues", "Stats", "Testers", "Windows", "Help" }, gui.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text.Replace("&", "")));
+				Assert.Equal(new[] { "File", "Products", "Developers", "Track Issues", "Stats", "Testers", "Windows", "Help" }, Ui.TopMenus(gui));
 				Ui.Answer(DialogResult.OK, text => about = text);
 				Ui.Menu(gui, "Help", "About").PerformClick();
-				Ui.Answer(DialogResult.OK, text => asked = text);
-				Ui.Menu(gui, "File", "Exit").PerformClick();
+				Ui.Exit(gui, DialogResult.OK, text => asked = text);
 			});
 			Assert.StartsWith("RADGui Issue Tracker Sample 1.0.0", about);
 			Assert.Equal("Close this application?", asked);
@@ -48,7 +47,7 @@ namespace RADGui.Tests
 				EntityCollection list = (EntityCollection)typeof(ApplicationDataHolder).GetProperty("Attr" + collection).GetValue(Data(gui));
 				foreach (string name in new[] { "One", "Two" })
 				{
-					Ui.When<EntityEditorForm>(editor => { ((TextBox)editor.GetFieldByName("Name")).Text = name; Ui.Click(editor, "OK"); });
+					Ui.When<EntityEditorForm>(editor => { Ui.Text(editor, "Name", name); Ui.Click(editor, "OK"); });
 					Ui.Menu(gui, menu, add).PerformClick();
 				}
 				Assert.Equal(new[] { "One", "Two" }, Ui.Titles(list));
@@ -78,7 +77,7 @@ namespace RADGui.Tests
 			{
 				Ui.Menu(gui, "Products", "Manage Versions").PerformClick();
 				ManageProductVersionsEntityManagerForm manager = gui.MdiChildren.OfType<ManageProductVersionsEntityManagerForm>().Single();
-				Ui.When<ProductVersionDetailsEntityEditorForm>(editor => { ((TextBox)editor.GetFieldByName("Name")).Text = "1.0"; Ui.Click(editor, "OK"); });
+				Ui.When<ProductVersionDetailsEntityEditorForm>(editor => { Ui.Text(editor, "Name", "1.0"); Ui.Click(editor, "OK"); });
 				Ui.Click(manager, "Add");
 				Assert.Equal(new[] { "1.0" }, Ui.Titles(Data(gui).AttrProductVersions));
 				Ui.Exit(gui);
@@ -118,7 +117,7 @@ namespace RADGui.Tests
 					Ui.Pick("1.0");
 					Ui.When<IssueDetailsEntityEditorForm>(editor =>
 					{
-						((TextBox)editor.GetFieldByName("Subject")).Text = subject;
+						Ui.Text(editor, "Subject", subject);
 						Ui.Pick("Tess");
 						Ui.Find<Button>(editor, b => b.Tag is SingleItemSelectionState).PerformClick();
 						Ui.Click(editor, "OK");

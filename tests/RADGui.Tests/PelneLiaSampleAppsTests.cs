@@ -14,11 +14,6 @@ namespace RADGui.Tests
 {
 	public class PelneLiaSampleAppsTests
 	{
-		private static TextBox Field(EntityEditorForm editor, string name)
-		{
-			return (TextBox)editor.GetFieldByName(name);
-		}
-
 		private static SampleManagerFormEntityManagerForm OpenManager(AppGui gui)
 		{
 			Ui.Menu(gui, "Entities", "Manage").PerformClick();
@@ -27,7 +22,7 @@ namespace RADGui.Tests
 
 		private static void AddEntity(SampleManagerFormEntityManagerForm manager, string name)
 		{
-			Ui.When<SampleEditorFormEntityEditorForm>(editor => { Field(editor, "StringField").Text = name; Ui.Click(editor, "OK"); });
+			Ui.When<SampleEditorFormEntityEditorForm>(editor => { Ui.Text(editor, "StringField", name); Ui.Click(editor, "OK"); });
 			Ui.Click(manager, "Add");
 		}
 
@@ -42,9 +37,8 @@ namespace RADGui.Tests
 			string asked = null;
 			Ui.Run(new Entry(), gui =>
 			{
-				Assert.Equal(new[] { "File", "Entities", "Windows", "Help" }, gui.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text.Replace("&", "")));
-				Ui.Answer(DialogResult.Cancel, text => asked = text);
-				Ui.Menu(gui, "File", "Exit").PerformClick();
+				Assert.Equal(new[] { "File", "Entities", "Windows", "Help" }, Ui.TopMenus(gui));
+				Ui.Exit(gui, DialogResult.Cancel, text => asked = text);
 				Assert.True(gui.Visible);
 				Ui.Exit(gui);
 			});
@@ -60,8 +54,8 @@ namespace RADGui.Tests
 				ListView list = Ui.Find<ListView>(manager, l => true);
 				Ui.When<SampleEditorFormEntityEditorForm>(editor =>
 				{
-					Field(editor, "StringField").Text = "Alpha";
-					Field(editor, "IntField").Text = "7";
+					Ui.Text(editor, "StringField", "Alpha");
+					Ui.Text(editor, "IntField", "7");
 					Ui.Click(editor, "OK");
 				});
 				Ui.Click(manager, "Add");
@@ -69,7 +63,7 @@ namespace RADGui.Tests
 				Assert.Equal(new[] { "N/A", "Alpha", "False", "0", "7" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(5).Select(s => s.Text));
 
 				list.Items[0].Selected = true;
-				Ui.When<SampleEditorFormEntityEditorForm>(editor => { Field(editor, "StringField").Text = "Beta"; Ui.Click(editor, "OK"); });
+				Ui.When<SampleEditorFormEntityEditorForm>(editor => { Ui.Text(editor, "StringField", "Beta"); Ui.Click(editor, "OK"); });
 				Ui.Click(manager, "Edit");
 				Assert.Equal("Beta", list.Items[0].SubItems[1].Text);
 
@@ -90,10 +84,10 @@ namespace RADGui.Tests
 				bool stayedOpen = false;
 				Ui.When<SampleEditorFormEntityEditorForm>(editor =>
 				{
-					Field(editor, "DoubleField").Text = "abc";
+					Ui.Text(editor, "DoubleField", "abc");
 					Ui.Click(editor, "OK");
 					stayedOpen = editor.Visible;
-					Field(editor, "DoubleField").Text = "2.5";
+					Ui.Text(editor, "DoubleField", "2.5");
 					Ui.Click(editor, "OK");
 				});
 				Ui.Click(manager, "Add");
@@ -113,7 +107,7 @@ namespace RADGui.Tests
 				AddEntity(manager, "Target");
 				Ui.When<SampleEditorFormEntityEditorForm>(editor =>
 				{
-					Field(editor, "StringField").Text = "Owner";
+					Ui.Text(editor, "StringField", "Owner");
 					Ui.When<SampleManagerFormEntityManagerForm>(nested =>
 					{
 						AddEntity(nested, "Child");

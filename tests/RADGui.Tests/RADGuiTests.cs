@@ -34,11 +34,6 @@ namespace RADGui.Tests
 			return (ApplicationDataHolder)gui.ApplicationDataHolder;
 		}
 
-		internal static void Text(EntityEditorForm form, string field, string value)
-		{
-			((TextBox)form.GetFieldByName(field)).Text = value;
-		}
-
 		private static void Choose(EntityEditorForm form, string field, string value)
 		{
 			((ComboBox)form.GetFieldByName(field)).SelectedItem = value;
@@ -66,10 +61,10 @@ namespace RADGui.Tests
 		{
 			Ui.When<ProjectEntityEditorForm>(f =>
 			{
-				Text(f, "Name", "Shop");
-				Text(f, "Description", "A shop");
-				Text(f, "NameSpace", "Shop");
-				Text(f, "OutputPath", Path.ChangeExtension(file, null) + "-out");
+				Ui.Text(f, "Name", "Shop");
+				Ui.Text(f, "Description", "A shop");
+				Ui.Text(f, "NameSpace", "Shop");
+				Ui.Text(f, "OutputPath", Path.ChangeExtension(file, null) + "-out");
 				Ui.Click(f, "OK");
 			});
 			Ui.AnswerFile(file);
@@ -81,11 +76,11 @@ namespace RADGui.Tests
 		{
 			Ui.When<EntityEntityEditorForm>(f =>
 			{
-				Text(f, "Name", name);
+				Ui.Text(f, "Name", name);
 				foreach (string spec in fields)
 				{
 					string[] p = spec.Split(':');
-					AddTo(f, "Fields", e => { Text(e, "Name", p[0]); Choose(e, "Type", p[1]); Choose(e, "SubType", p.Length > 2 ? p[2] : "[none]"); });
+					AddTo(f, "Fields", e => { Ui.Text(e, "Name", p[0]); Choose(e, "Type", p[1]); Choose(e, "SubType", p.Length > 2 ? p[2] : "[none]"); });
 				}
 				Select(f, "Title", fields[0].Split(':')[0]);
 				Ui.Click(f, "OK");
@@ -97,7 +92,7 @@ namespace RADGui.Tests
 		{
 			Ui.When<EntityEditorForm>(f =>
 			{
-				foreach (string field in new[] { "Name", "Title", "SubTitle", "HelpText" }) Text(f, field, name);
+				foreach (string field in new[] { "Name", "Title", "SubTitle", "HelpText" }) Ui.Text(f, field, name);
 				Select(f, "Entity", entity);
 				extra(f);
 				foreach (Action<EntityEditorForm> listField in listFields) AddTo(f, "ListFields", listField);
@@ -108,7 +103,7 @@ namespace RADGui.Tests
 
 		private static Action<EntityEditorForm> ListField(string field, Action<EntityEditorForm> extra = null)
 		{
-			return e => { Text(e, "Caption", field); Select(e, "Field", field); if (extra != null) extra(e); };
+			return e => { Ui.Text(e, "Caption", field); Select(e, "Field", field); if (extra != null) extra(e); };
 		}
 
 		/// <summary>
@@ -120,20 +115,20 @@ namespace RADGui.Tests
 		{
 			AddEntity(gui, "Customer", "Name:string");
 			AddEntity(gui, "Shop", "Title:string", "Customers:EntityCollection:Customer", "Owner:Customer");
-			Ui.When<GlobalVariableEntityEditorForm>(f => { Text(f, "Name", "Shops"); Choose(f, "Type", "EntityCollection"); Choose(f, "SubType", "Shop"); Ui.Click(f, "OK"); });
+			Ui.When<GlobalVariableEntityEditorForm>(f => { Ui.Text(f, "Name", "Shops"); Choose(f, "Type", "EntityCollection"); Choose(f, "SubType", "Shop"); Ui.Click(f, "OK"); });
 			Ui.Menu(gui, "Global Variables", "Add Global Variable").PerformClick();
 			AddForm(gui, "Editor", "CustomerEditor", "Customer", f => { }, ListField("Name"));
 			AddForm(gui, "Manager", "CustomerManager", "Customer", f => Select(f, "DetailForm", "CustomerEditor"), ListField("Name"));
 			AddForm(gui, "Editor", "ShopEditor", "Shop", f => { }, ListField("Title"),
 				ListField("Customers", e => { Select(e, "ManagerForm", "CustomerManager"); Select(e, "EditorForm", "CustomerEditor"); }),
-				ListField("Owner", e => Text(e, "InitValue", "theEntity.AttrCustomers")));
+				ListField("Owner", e => Ui.Text(e, "InitValue", "theEntity.AttrCustomers")));
 			AddForm(gui, "Manager", "ShopManager", "Shop", f => { Select(f, "GlobalVariable", "Shops"); Select(f, "DetailForm", "ShopEditor"); }, ListField("Title"));
 			Ui.When<UserModuleEntityEditorForm>(f =>
 			{
-				Text(f, "Name", "Shops");
-				AddTo(f, "Services", e => Text(e, "Name", "ShowShops"));
-				AddTo(f, "GlobalVariables", e => { Text(e, "Name", "Counter"); Choose(e, "Type", "int"); });
-				AddTo(f, "Menus", e => { Text(e, "Caption", "&Shop list"); Text(e, "TopMenu", "&Shops"); Select(e, "TargetForm", "ShopManager"); });
+				Ui.Text(f, "Name", "Shops");
+				AddTo(f, "Services", e => Ui.Text(e, "Name", "ShowShops"));
+				AddTo(f, "GlobalVariables", e => { Ui.Text(e, "Name", "Counter"); Choose(e, "Type", "int"); });
+				AddTo(f, "Menus", e => { Ui.Text(e, "Caption", "&Shop list"); Ui.Text(e, "TopMenu", "&Shops"); Select(e, "TargetForm", "ShopManager"); });
 				Ui.Click(f, "OK");
 			});
 			Ui.Menu(gui, "User Modules", "Add User module").PerformClick();
@@ -162,7 +157,7 @@ namespace RADGui.Tests
 			Ui.When<RegisterPleaseForm>(f => { reminded = true; Ui.Click(f, "OK"); });
 			Ui.Run(new Entry(), gui =>
 			{
-				Assert.Equal(new[] { "File", "Project", "Entities", "Global Variables", "Forms", "User Modules", "Windows", "Help" }, gui.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text.Replace("&", "")));
+				Assert.Equal(new[] { "File", "Project", "Entities", "Global Variables", "Forms", "User Modules", "Windows", "Help" }, Ui.TopMenus(gui));
 				Assert.False(ProjectStateManager.HasProject);
 				Assert.EndsWith("no project", gui.Text);
 				Ui.Answer(DialogResult.OK, text => told = text);
@@ -188,8 +183,7 @@ namespace RADGui.Tests
 				Ui.Menu(gui, "File", "Save Project").PerformClick();
 				Assert.True(File.Exists(file + ".bak"));
 				string asked = null;
-				Ui.Answer(DialogResult.Yes, text => asked = text);
-				Ui.Menu(gui, "File", "Exit").PerformClick();
+				Ui.Exit(gui, DialogResult.Yes, text => asked = text);
 				Assert.Equal("Do you wish to save changes before exiting ?", asked);
 			});
 			Action<AppGui> check = gui =>
@@ -219,7 +213,7 @@ namespace RADGui.Tests
 				NewProject(gui, FreshFile("build.prj"));
 				Ui.When<EntityEntityEditorForm>(f =>
 				{
-					Text(f, "Name", "1st");
+					Ui.Text(f, "Name", "1st");
 					Ui.Click(f, "OK");
 					Assert.True(f.Visible);
 					Ui.Click(f, "Cancel");
@@ -274,10 +268,10 @@ namespace RADGui.Tests
 			Start(gui =>
 			{
 				NewProject(gui, FreshFile("options.prj"));
-				Ui.When<ProjectEntityEditorForm>(f => { Text(f, "Name", "Store"); Ui.Click(f, "OK"); });
+				Ui.When<ProjectEntityEditorForm>(f => { Ui.Text(f, "Name", "Store"); Ui.Click(f, "OK"); });
 				Ui.Menu(gui, "Project", "Project Options").PerformClick();
 				Assert.Contains("Store [", gui.Text);
-				Ui.When<CompanyInfoEntityEditorForm>(f => { Text(f, "Name", "Acme"); Ui.Click(f, "OK"); });
+				Ui.When<CompanyInfoEntityEditorForm>(f => { Ui.Text(f, "Name", "Acme"); Ui.Click(f, "OK"); });
 				Ui.Menu(gui, "Project", "Company Information").PerformClick();
 				Assert.Equal("Acme", Data(gui).Attr_Project.Attr_CompanyInfo.Attr_Name);
 

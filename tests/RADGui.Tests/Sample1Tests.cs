@@ -17,9 +17,8 @@ namespace RADGui.Tests
 			string asked = null;
 			Ui.Run(new Sample1Entry(), gui =>
 			{
-				Assert.Equal(new[] { "File", "Dummy", "Persons", "Windows", "Help" }, gui.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text.Replace("&", "")));
-				Ui.Answer(DialogResult.OK, text => asked = text);
-				Ui.Menu(gui, "File", "Exit").PerformClick();
+				Assert.Equal(new[] { "File", "Dummy", "Persons", "Windows", "Help" }, Ui.TopMenus(gui));
+				Ui.Exit(gui, DialogResult.OK, text => asked = text);
 			});
 			Assert.Equal("Close this application?", asked);
 		}
@@ -46,11 +45,11 @@ namespace RADGui.Tests
 				PersonManagerEntityManagerForm manager = gui.MdiChildren.OfType<PersonManagerEntityManagerForm>().Single();
 				Assert.Same(((ApplicationDataHolder)gui.ApplicationDataHolder).AttrPersons, manager.Collection);
 				ListView list = Ui.Find<ListView>(manager, l => true);
-				Ui.When<PersonDetailsEntityEditorForm>(editor => { ((TextBox)editor.GetFieldByName("Name")).Text = "Ada"; Ui.Click(editor, "OK"); });
+				Ui.When<PersonDetailsEntityEditorForm>(editor => { Ui.Text(editor, "Name", "Ada"); Ui.Click(editor, "OK"); });
 				Ui.Click(manager, "Add");
 				Assert.Equal("Ada", ((PersonEntity)manager.Collection[0]).AttrName);
 				list.Items[0].Selected = true;
-				Ui.When<PersonDetailsEntityEditorForm>(editor => { ((TextBox)editor.GetFieldByName("Name")).Text = "Grace"; Ui.Click(editor, "OK"); });
+				Ui.When<PersonDetailsEntityEditorForm>(editor => { Ui.Text(editor, "Name", "Grace"); Ui.Click(editor, "OK"); });
 				Ui.Click(manager, "Edit");
 				Assert.Equal("Grace", list.Items[0].Text);
 				list.Items[0].Selected = true;

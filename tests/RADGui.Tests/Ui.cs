@@ -140,11 +140,23 @@ namespace RADGui.Tests
 			}
 		}
 
-		/// <summary>Chooses File > Exit, answering the question it asks with answer.</summary>
-		public static void Exit(AppGui gui, DialogResult answer = DialogResult.OK)
+		/// <summary>Chooses File > Exit, answering the question it asks with answer and handing its text to check.</summary>
+		public static void Exit(AppGui gui, DialogResult answer = DialogResult.OK, Action<string> check = null)
 		{
-			Answer(answer);
+			Answer(answer, check);
 			Menu(gui, "File", "Exit").PerformClick();
+		}
+
+		/// <summary>The texts of the main window's top menus, without their access keys.</summary>
+		public static IEnumerable<string> TopMenus(AppGui gui)
+		{
+			return gui.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text.Replace("&", ""));
+		}
+
+		/// <summary>Types value into a text field of an editor form.</summary>
+		public static void Text(Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms.EntityEditorForm form, string field, string value)
+		{
+			((TextBox)form.GetFieldByName(field)).Text = value;
 		}
 
 		/// <summary>The titles of a collection's entities, in order.</summary>
