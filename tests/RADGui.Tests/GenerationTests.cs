@@ -39,13 +39,12 @@ namespace RADGui.Tests
 		[Fact]
 		public void GeneratedProgramCompilesAgainstRADGuiLibStartsAndManagesItsEntities()
 		{
-			string file = Path.Combine(RADGuiTests.Dir, "gen.prj");
+			string file = RADGuiTests.FreshFile("gen.prj");
 			string output = Path.ChangeExtension(file, null) + "-out";
 			if (Directory.Exists(output)) Directory.Delete(output, true);
 			string[] first = null, second = null;
 			RADGuiTests.Start(gui =>
 			{
-				File.Delete(file);
 				RADGuiTests.NewProject(gui, file);
 				RADGuiTests.BuildProject(gui);
 				first = Generate(gui);
@@ -92,12 +91,11 @@ namespace RADGui.Tests
 		[Fact]
 		public void AProjectOverTheUnregisteredLimitIsReportedAndNotGenerated()
 		{
-			string file = Path.Combine(RADGuiTests.Dir, "limit.prj");
+			string file = RADGuiTests.FreshFile("limit.prj");
 			string output = Path.ChangeExtension(file, null) + "-out";
 			string[] lines = null;
 			RADGuiTests.Start(gui =>
 			{
-				File.Delete(file);
 				RADGuiTests.NewProject(gui, file);
 				RADGuiTests.BuildProject(gui);
 				ProjectEntity project = RADGuiTests.Data(gui).Attr_Project;

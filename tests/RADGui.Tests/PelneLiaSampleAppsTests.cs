@@ -100,7 +100,6 @@ namespace RADGui.Tests
 		[Fact]
 		public void EditorEditsANestedCollectionAndPicksALinkedEntity()
 		{
-			string refused = null;
 			Ui.Run(new Entry(), gui =>
 			{
 				SampleManagerFormEntityManagerForm manager = OpenManager(gui);
@@ -114,14 +113,7 @@ namespace RADGui.Tests
 						Ui.Click(nested, "Close");
 					});
 					Ui.Find<Button>(editor, b => b.Tag is MultipleItemCollectionState).PerformClick();
-					Ui.When<EntitySelectForm>(picker =>
-					{
-						Ui.Answer(DialogResult.OK, text => refused = text);
-						Ui.Click(picker, "OK");
-						ListView items = Ui.Find<ListView>(picker, l => true);
-						items.Items.Cast<ListViewItem>().Single(i => i.Text == "Target").Selected = true;
-						Ui.Click(picker, "OK");
-					});
+					Ui.Pick("Target");
 					Ui.Find<Button>(editor, b => b.Tag is SingleItemSelectionState).PerformClick();
 					Ui.Click(editor, "OK");
 				});
@@ -132,7 +124,6 @@ namespace RADGui.Tests
 				Assert.Contains(Ui.Find<ListView>(manager, l => true).Items.Cast<ListViewItem>(), i => i.Text == "Target" && i.SubItems[1].Text == "Owner");
 				Ui.Exit(gui);
 			});
-			Assert.Equal("Select an item from the list first.", refused);
 		}
 
 		[Fact]

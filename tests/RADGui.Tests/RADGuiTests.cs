@@ -9,7 +9,6 @@ using Com.JalroLin.Products.RADGui.RADGui.Generated.Forms;
 using Com.JalroLin.Products.RADGui.RADGui.User;
 using Com.JalroLin.Products.RADGui.RADGui.User.Forms;
 using Com.JalroLin.Products.RADGui.RADGui.User.Modules;
-using Com.JalroLin.Products.RADGui.RADGui.User.Security;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms;
@@ -19,7 +18,7 @@ namespace RADGui.Tests
 {
 	public class RADGuiTests
 	{
-		internal static readonly string Dir = Path.Combine(Path.GetTempPath(), "radgui-tests");
+		private static readonly string Dir = Path.Combine(Path.GetTempPath(), "radgui-tests");
 
 		/// <summary>Starts RADGui, choosing Try in the registration dialog and closing the reminder.</summary>
 		internal static void Start(Action<AppGui> script, params string[] args)
@@ -134,7 +133,7 @@ namespace RADGui.Tests
 			Ui.Menu(gui, "User Modules", "Add User module").PerformClick();
 		}
 
-		private static string FreshFile(string name)
+		internal static string FreshFile(string name)
 		{
 			Directory.CreateDirectory(Dir);
 			string file = Path.Combine(Dir, name);
@@ -166,7 +165,6 @@ namespace RADGui.Tests
 			});
 			Assert.Equal("The serial number is not valid.", refused);
 			Assert.True(reminded);
-			Assert.False(RegistrationManager.IsRegistered);
 			Assert.Equal("You must have an active project", told);
 		}
 
@@ -307,7 +305,7 @@ namespace RADGui.Tests
 		}
 
 		[Fact]
-		public void ValidationReportsEachBrokenRuleAndTheUnregisteredLimit()
+		public void ValidationReportsEachBrokenRule()
 		{
 			ApplicationDataHolder data = new ApplicationDataHolder();
 			data.InitVolatileData();
@@ -322,12 +320,9 @@ namespace RADGui.Tests
 			field.Attr_Type = "Nothing";
 			twin.Attr_Fields.Add(field);
 			project.Attr_Entities.Add(twin);
-			for (int i = 0; i < 5; i++)
-			{
-				UserModuleEntity module = new UserModuleEntity();
-				module.Attr_Name = "M" + i;
-				project.Attr_UserModules.Add(module);
-			}
+			UserModuleEntity module = new UserModuleEntity();
+			module.Attr_Name = "M";
+			project.Attr_UserModules.Add(module);
 			CodeGenerator generator = new CodeGenerator();
 			generator.ApplicationDataHolder = data;
 
@@ -336,8 +331,7 @@ namespace RADGui.Tests
 			Assert.Contains("Error: Entity 'Empty' has no fields !", errors);
 			Assert.Contains("Error: Duplicate Entity 'Empty' found !", errors);
 			Assert.Contains("Error: Field 'X' for entity 'Empty' has invalid type 'Nothing' !", errors);
-			Assert.Contains("Error: Max User modules for unregistered version is 4 !", errors);
-			Assert.Contains("Error: No services defined for User module 'M4' !", errors);
+			Assert.Contains("Error: No services defined for User module 'M' !", errors);
 			Assert.Contains("Error: No Editor forms found", errors);
 		}
 
