@@ -92,14 +92,40 @@ namespace RADGui.Tests
 			return version;
 		}
 
-		private static IssueEntity AddIssue(ProductVersionEntity version, string subject, TesterEntity fixedBy, TesterEntity closedBy)
+		private static TesterEntity AddTester(AppGui gui)
 		{
-			IssueEntity issue = new IssueEntity();
-			issue.AttrSubject = subject;
-			issue.AttrFixedBy = fixedBy;
-			issue.AttrClosedBy = closedBy;
-			version.AttrIssues.Add(issue);
-			return issue;
+			TesterEntity tester = new TesterEntity();
+			tester.AttrName = "Tess";
+			Data(gui).AttrTesters.Add(tester);
+			return tester;
+		}
+
+		/// <summary>Picks the tester for a tester field of the issue editor.</summary>
+		private static void PickTester(EntityEditorForm editor, string field)
+		{
+			Ui.Pick("Tess");
+			((SingleItemSelectionState)editor.GetFieldByName(field)).Button.PerformClick();
+		}
+
+		/// <summary>Adds an issue to a version through Track Issues > Add, picking the tester for each tester field given.</summary>
+		private static void AddIssue(AppGui gui, string version, string subject, params string[] testerFields)
+		{
+			Ui.Pick(version);
+			Ui.When<IssueDetailsEntityEditorForm>(editor =>
+			{
+				Ui.Text(editor, "Subject", subject);
+				foreach (string field in testerFields) PickTester(editor, field);
+				Ui.Click(editor, "OK");
+			});
+			Ui.Menu(gui, "Track Issues", "Add").PerformClick();
+		}
+
+		/// <summary>Opens Track Issues > Manage for a version and returns its manager.</summary>
+		private static ManageProductIssuesEntityManagerForm ManageIssues(AppGui gui, string version)
+		{
+			Ui.Pick(version);
+			Ui.Menu(gui, "Track Issues", "Manage").PerformClick();
+			return gui.MdiChildren.OfType<ManageProductIssuesEntityManagerForm>().Single();
 		}
 
 		[Fact]
@@ -109,21 +135,9 @@ namespace RADGui.Tests
 			{
 				AddVersion(gui, "0.9");
 				ProductVersionEntity version = AddVersion(gui, "1.0");
-				TesterEntity tester = new TesterEntity();
-				tester.AttrName = "Tess";
-				Data(gui).AttrTesters.Add(tester);
-				foreach (string subject in new[] { "Crash", "Typo" })
-				{
-					Ui.Pick("1.0");
-					Ui.When<IssueDetailsEntityEditorForm>(editor =>
-					{
-						Ui.Text(editor, "Subject", subject);
-						Ui.Pick("Tess");
-						Ui.Find<Button>(editor, b => b.Tag is SingleItemSelectionState).PerformClick();
-						Ui.Click(editor, "OK");
-					});
-					Ui.Menu(gui, "Track Issues", "Add").PerformClick();
-				}
+				TesterEntity tester = AddTester(gui);
+				AddIssue(gui, "1.0", "Crash", "DiscoveredBy");
+				AddIssue(gui, "1.0", "Typo", "DiscoveredBy");
 				Assert.Equal(new[] { "Crash", "Typo" }, Ui.Titles(version.AttrIssues));
 				IssueEntity crash = (IssueEntity)version.AttrIssues[0];
 				Assert.Same(version, crash.AttrProductVersion);
@@ -134,9 +148,9 @@ namespace RADGui.Tests
 				Ui.Menu(gui, "Track Issues", "Remove").PerformClick();
 				Assert.Equal(new[] { "Typo" }, Ui.Titles(version.AttrIssues));
 
-				Ui.Pick("1.0");
-				Ui.Menu(gui, "Track Issues", "Manage").PerformClick();
-				Assert.Same(version.AttrIssues, gui.MdiChildren.OfType<ManageProductIssuesEntityManagerForm>().Single().Collection);
+				ManageProductIssuesEntityManagerForm manager = ManageIssues(gui, "1.0");
+				Assert.Same(version.AttrIssues, manager.Collection);
+				Assert.Equal("Tess", Ui.Find<ListView>(manager, l => true).Items[0].SubItems[1].Text);
 				Ui.Exit(gui);
 			});
 		}
@@ -146,13 +160,18 @@ namespace RADGui.Tests
 		{
 			Ui.Run(new Entry(), gui =>
 			{
-				TesterEntity tester = new TesterEntity();
-				ProductVersionEntity first = AddVersion(gui, "1.0");
-				ProductVersionEntity second = AddVersion(gui, "2.0");
-				AddIssue(first, "open", null, null);
-				AddIssue(second, "fixed", tester, null);
-				AddIssue(first, "closed", null, tester);
-				AddIssue(second, "fixed and closed", tester, tester);
+				AddVersion(gui, "1.0");
+				AddVersion(gui, "2.0");
+				AddTester(gui);
+				AddIssue(gui, "1.0", "open");
+				AddIssue(gui, "2.0", "fixed", "FixedBy");
+				AddIssue(gui, "1.0", "closed", "ClosedBy");
+				AddIssue(gui, "2.0", "fixed and closed", "FixedBy");
+				ManageProductIssuesEntityManagerForm manager = ManageIssues(gui, "2.0");
+				Ui.Find<ListView>(manager, l => true).Items[1].Selected = true;
+				Ui.When<IssueDetailsEntityEditorForm>(editor => { PickTester(editor, "ClosedBy"); Ui.Click(editor, "OK"); });
+				Ui.Click(manager, "Edit");
+				Assert.NotNull(((IssueEntity)manager.Collection[1]).AttrFixedBy);
 				StatsManagementUserModuleDataHolder stats = (StatsManagementUserModuleDataHolder)gui.GetUserModule("StatsManagement").DataHolder;
 
 				Ui.Menu(gui, "Stats", "Open").PerformClick();
@@ -162,7 +181,7 @@ namespace RADGui.Tests
 				Ui.Menu(gui, "Stats", "Closed").PerformClick();
 				Assert.Equal(new[] { "closed", "fixed and closed" }, Ui.Titles(stats.AttrClosedIssues));
 				Ui.Menu(gui, "Stats", "All").PerformClick();
-				Assert.Equal(4, stats.AttrAllIssues.Count);
+				Assert.Equal(new[] { "open", "closed", "fixed", "fixed and closed" }, Ui.Titles(stats.AttrAllIssues));
 
 				ListSingleCatIssuesEntityManagerForm all = gui.MdiChildren.OfType<ListSingleCatIssuesEntityManagerForm>().Single(f => f.Collection == stats.AttrAllIssues);
 				Ui.Find<ListView>(all, l => true).Items[0].Selected = true;

@@ -36,6 +36,8 @@ namespace Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms {
             CreateTextBox("Description", "Description:", "Enter a value for \"Description\"", true);
             CreateDateTimePickerBox("DateDiscovered", "Discovered:", "Enter a value for \"Discovered\"", true, true);
             CreateSingleItemSelection("DiscoveredBy", "Discovered by:", "value of \"Discovered by\"");
+            CreateSingleItemSelection("FixedBy", "Fixed by:", "value of \"Fixed by\"");
+            CreateSingleItemSelection("ClosedBy", "Closed by:", "value of \"Closed by\"");
             CreateCheckBox("Reproducible", "Reproductable:", "Enter a value for \"Reproductable\"");
             CreateTextBox("Subject", "Subject:", "Enter a value for \"Subject\"", false);
         }
@@ -67,6 +69,28 @@ namespace Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms {
                 new Com.JalroLin.Products.RADGui.RADGuiLib.Entities.EntityCollection(((ApplicationDataHolder) base.ApplicationDataHolder).AttrTesters);
             UpdateSingleItemSelection(si_DiscoveredBy);
 
+            SingleItemSelectionState si_FixedBy = (SingleItemSelectionState) GetFieldByName("FixedBy");
+            si_FixedBy.Form = new EntitySelectForm(Gui);
+            si_FixedBy.SelectedEntity = e.AttrFixedBy;
+            si_FixedBy.Form.Title = "Select an item";
+            si_FixedBy.Form.SubTitle = "Select an item from the item list below.";
+            si_FixedBy.Form.HelpText = "If you wish to cancel the selection press the cancel button.";
+            si_FixedBy.Form.HeaderDescription = "Items available";
+            si_FixedBy.Collection =
+                new Com.JalroLin.Products.RADGui.RADGuiLib.Entities.EntityCollection(((ApplicationDataHolder) base.ApplicationDataHolder).AttrTesters);
+            UpdateSingleItemSelection(si_FixedBy);
+
+            SingleItemSelectionState si_ClosedBy = (SingleItemSelectionState) GetFieldByName("ClosedBy");
+            si_ClosedBy.Form = new EntitySelectForm(Gui);
+            si_ClosedBy.SelectedEntity = e.AttrClosedBy;
+            si_ClosedBy.Form.Title = "Select an item";
+            si_ClosedBy.Form.SubTitle = "Select an item from the item list below.";
+            si_ClosedBy.Form.HelpText = "If you wish to cancel the selection press the cancel button.";
+            si_ClosedBy.Form.HeaderDescription = "Items available";
+            si_ClosedBy.Collection =
+                new Com.JalroLin.Products.RADGui.RADGuiLib.Entities.EntityCollection(((ApplicationDataHolder) base.ApplicationDataHolder).AttrTesters);
+            UpdateSingleItemSelection(si_ClosedBy);
+
             CheckBox check_Reproducible = (CheckBox) GetFieldByName("Reproducible");
             check_Reproducible.Checked = e.AttrReproducible;
 
@@ -96,6 +120,12 @@ namespace Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms {
             // The cast assumes the picker only offered testers. A null selection clears the
             // reference to 0.
             e.AttrDiscoveredBy = (TesterEntity) si_DiscoveredBy.SelectedEntity;
+
+            SingleItemSelectionState si_FixedBy = (SingleItemSelectionState) GetFieldByName("FixedBy");
+            e.AttrFixedBy = (TesterEntity) si_FixedBy.SelectedEntity;
+
+            SingleItemSelectionState si_ClosedBy = (SingleItemSelectionState) GetFieldByName("ClosedBy");
+            e.AttrClosedBy = (TesterEntity) si_ClosedBy.SelectedEntity;
 
             CheckBox check_Reproducible = (CheckBox) GetFieldByName("Reproducible");
             e.AttrReproducible = check_Reproducible.Checked;

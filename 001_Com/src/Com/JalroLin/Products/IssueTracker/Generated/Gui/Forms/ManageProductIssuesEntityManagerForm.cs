@@ -23,7 +23,7 @@ namespace Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms {
                 item = AddColumn(e.AttrDateDiscovered.ToString(), fnt);
                 // Shows "N/A" when no tester is set or the stored ID no longer resolves.
                 if (e.AttrDiscoveredBy != null)
-                    AddColumn(item, e.AttrDiscoveredBy.AttrName + ")", fnt);
+                    AddColumn(item, e.AttrDiscoveredBy.AttrName, fnt);
                 else
                     AddColumn(item, "N/A", fnt);
                 AddColumn(item, e.AttrReproducible.ToString(), fnt);
