@@ -41,11 +41,6 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 	[Serializable()]
 	public class ValidationReportLineCollection : CollectionBase
 	{
-		public ValidationReportLine this[int index]
-		{
-			get { return (ValidationReportLine)List[index]; }
-		}
-
 		public int Add(ValidationReportLine value)
 		{
 			return List.Add(value);

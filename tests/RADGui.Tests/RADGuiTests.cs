@@ -224,6 +224,18 @@ namespace RADGui.Tests
 				Assert.Equal(new[] { "CustomerManager", "ShopManager" }, Ui.Titles(project.Attr_ManagerForms));
 				EntityEditorFormEntity shopEditor = (EntityEditorFormEntity)project.Attr_EditorForms[1];
 				Assert.Equal("theEntity.AttrCustomers", ((ListFieldEntity)shopEditor.Attr_ListFields[2]).Attr_InitValue);
+				Ui.Menu(gui, "Forms", "Editor Forms", "Manage Editor Forms").PerformClick();
+				EntityManagerForm editors = gui.MdiChildren.OfType<EntityManagerForm>().Single();
+				Ui.Find<ListView>(editors, l => true).Items[1].Selected = true;
+				Ui.When<EntityEditorForm>(f =>
+				{
+					Ui.When<EntityManagerForm>(m => { Ui.Find<ListView>(m, l => true).Items[2].Selected = true; Ui.Click(m, "Up"); Ui.Click(m, "Close"); });
+					((MultipleItemCollectionState)f.GetFieldByName("ListFields")).Button.PerformClick();
+					Ui.Click(f, "OK");
+				});
+				Ui.Click(editors, "Edit");
+				Assert.Equal(new[] { "Title", "Owner", "Customers" }, Ui.Titles(shopEditor.Attr_ListFields));
+				editors.Close();
 				UserModuleEntity module = (UserModuleEntity)project.Attr_UserModules[0];
 				Assert.Equal(new[] { "ShowShops" }, Ui.Titles(module.Attr_Services));
 				Assert.Equal("ShopManager", ((MenuEntity)module.Attr_Menus[0]).Attr_TargetForm.Attr_Name);

@@ -140,7 +140,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Entities
         /// </summary>
         public static bool IsValidIdentifier(string name)
         {
-            return name != null && name != "" && new Microsoft.CSharp.CSharpCodeProvider().IsValidIdentifier(name);
+            return new Microsoft.CSharp.CSharpCodeProvider().IsValidIdentifier(name);
         }
 
         public static bool IsBaseType(string type)
@@ -180,10 +180,6 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Entities
         /// </summary>
         public static string MakeComment(string text)
         {
-            if (text == null)
-            {
-                return "";
-            }
             return System.Security.SecurityElement.Escape(text).Replace("\r\n", " ").Replace("\n", " ").Replace("\r", " ");
         }
     }

@@ -18,10 +18,9 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Security
 		/// <summary>
 		/// Accepts no serial number; tells the user so and stores nothing.
 		/// </summary>
-		public static bool TryRegister(string part1, string part2, string part3)
+		public static void TryRegister(string part1, string part2, string part3)
 		{
 			MessageBox.Show("The serial number is not valid.", "Registration failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
-			return false;
 		}
 	}
 }

@@ -61,7 +61,6 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 			listView.FullRowSelect = true;
 			listView.MultiSelect = false;
 			listView.HideSelection = false;
-			listView.DoubleClick += new EventHandler(this.btnEdit_Click);
 
 			Panel buttons = new Panel();
 			buttons.Dock = DockStyle.Right;
@@ -94,7 +93,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 		/// </summary>
 		protected ListViewItem AddColumn(string text, Font fnt)
 		{
-			ListViewItem item = new ListViewItem(text == null ? "" : text);
+			ListViewItem item = new ListViewItem(text);
 			item.Font = fnt;
 			return item;
 		}
@@ -104,7 +103,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 		/// </summary>
 		protected void AddColumn(ListViewItem item, string text, Font fnt)
 		{
-			item.SubItems.Add(text == null ? "" : text, item.ForeColor, item.BackColor, fnt);
+			item.SubItems.Add(text, item.ForeColor, item.BackColor, fnt);
 		}
 
 		/// <summary>
@@ -132,10 +131,6 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 		{
 			Entity selected = SelectedEntity;
 			listView.Items.Clear();
-			if (collection == null)
-			{
-				return;
-			}
 			foreach (Entity entity in collection)
 			{
 				ListViewItem item = AddListItem(entity, listView.Font);
@@ -196,7 +191,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 			}
 		}
 
-		private void Move(int offset)
+		private void MoveSelected(int offset)
 		{
 			Entity entity = SelectedEntity;
 			if (entity == null)
@@ -217,12 +212,12 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 
 		private void btnUp_Click(object sender, EventArgs e)
 		{
-			Move(-1);
+			MoveSelected(-1);
 		}
 
 		private void btnDown_Click(object sender, EventArgs e)
 		{
-			Move(1);
+			MoveSelected(1);
 		}
 
 		private void btnClose_Click(object sender, EventArgs e)

@@ -47,7 +47,6 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 			listView.MultiSelect = false;
 			listView.HideSelection = false;
 			listView.Columns.Add("Items", 360, HorizontalAlignment.Left);
-			listView.DoubleClick += new EventHandler(this.btnOk_Click);
 
 			Panel buttons = new Panel();
 			buttons.Dock = DockStyle.Bottom;
@@ -112,14 +111,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 
 		public DialogResult Execute(bool modal)
 		{
-			if (modal)
-			{
-				return Execute();
-			}
-			FillList();
-			this.MdiParent = this.Gui;
-			this.Show();
-			return DialogResult.Cancel;
+			return Execute();
 		}
 	}
 }

@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using Com.JalroLin.Products.IssueTracker.Generated.Data;
-using Com.JalroLin.Products.IssueTracker.Generated.Entities;
-using Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms;
 using Com.JalroLin.Products.IssueTracker.Generated.Modules;
 
 namespace Com.JalroLin.Products.IssueTracker.User.Modules

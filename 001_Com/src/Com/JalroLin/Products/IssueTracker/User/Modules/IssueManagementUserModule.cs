@@ -1,4 +1,3 @@
-using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using Com.JalroLin.Products.IssueTracker.Generated.Data;
 using Com.JalroLin.Products.IssueTracker.Generated.Entities;
 using Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms;

@@ -18,19 +18,60 @@ namespace Com.JalroLin.Products.IssueTracker.User.Gui.Forms.Events
       editorForm.ReadOnly = true;
     }
 
-    public override void OnLoadData(object sender, EntityEditorFormEventArgs e) { }
-    public override void OnSaveData(object sender, EntityEditorFormEventArgs e) { }
-    public override void OnActivated(object sender, EventArgs e) { }
-    public override void OnLoad(object sender, EventArgs e) { }
-    public override void OnLeave(object sender, EventArgs e) { }
-    public override void OnEnter(object sender, EventArgs e) { }
-    public override void OnClosing(object sender, CancelEventArgs e) { }
-    public override void OnClosed(object sender, EventArgs e) { }
-    public override void OnResize(object sender, EventArgs e) { }
-    public override void OnHelpRequested(object sender, HelpEventArgs hlpevent) { }
-    public override void OnValidated(object sender, EventArgs e) { }
-    public override void OnValidating(object sender, CancelEventArgs e) { }
-    public override void OnMenuComplete(object sender, EventArgs e) { }
-    public override void OnMenuStart(object sender, EventArgs e) { }
+    public override void OnLoadData(object sender, EntityEditorFormEventArgs e)
+    {
+    }
+
+    public override void OnSaveData(object sender, EntityEditorFormEventArgs e)
+    {
+    }
+
+    public override void OnActivated(object sender, EventArgs e)
+    {
+    }
+
+    public override void OnLoad(object sender, EventArgs e)
+    {
+    }
+
+    public override void OnLeave(object sender, EventArgs e)
+    {
+    }
+
+    public override void OnEnter(object sender, EventArgs e)
+    {
+    }
+
+    public override void OnClosing(object sender, CancelEventArgs e)
+    {
+    }
+
+    public override void OnClosed(object sender, EventArgs e)
+    {
+    }
+
+    public override void OnResize(object sender, EventArgs e)
+    {
+    }
+
+    public override void OnHelpRequested(object sender, HelpEventArgs hlpevent)
+    {
+    }
+
+    public override void OnValidated(object sender, EventArgs e)
+    {
+    }
+
+    public override void OnValidating(object sender, CancelEventArgs e)
+    {
+    }
+
+    public override void OnMenuComplete(object sender, EventArgs e)
+    {
+    }
+
+    public override void OnMenuStart(object sender, EventArgs e)
+    {
+    }
   }
 }
