@@ -1,9 +1,12 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Data;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Resources;
 using PelneLia.SampleApps.Generated;
 using PelneLia.SampleApps.Generated.Data;
 using PelneLia.SampleApps.Generated.Entities;
@@ -38,6 +41,8 @@ namespace RADGui.Tests
 			Ui.Run(new Entry(), gui =>
 			{
 				Assert.Equal(new[] { "File", "Entities", "Windows", "Help" }, Ui.TopMenus(gui));
+				// Ctrl+X cuts text in the editors' fields.
+				Assert.NotEqual(Shortcut.CtrlX, Ui.Menu(gui, "File", "Exit").Shortcut);
 				Ui.Exit(gui, DialogResult.Cancel, text => asked = text);
 				Assert.True(gui.Visible);
 				Ui.Exit(gui);
@@ -98,6 +103,27 @@ namespace RADGui.Tests
 		}
 
 		[Fact]
+		public void EditorShowsEachDateAndTimeFieldWithItsOwnPickerAndMarksItsErrors()
+		{
+			Ui.Run(new Entry(), gui =>
+			{
+				SampleManagerFormEntityManagerForm manager = OpenManager(gui);
+				Ui.When<SampleEditorFormEntityEditorForm>(editor =>
+				{
+					DateTimeState date = (DateTimeState)editor.GetFieldByName("DateField");
+					Assert.Equal(DateTimePickerFormat.Short, date.DatePicker.Format);
+					Assert.NotNull(date.DatePicker.Parent);
+					Assert.NotNull(((DateTimeState)editor.GetFieldByName("TimeField")).TimePicker.Parent);
+					editor.SetError("DateField", "Too early");
+					editor.ClearError("TimeField");
+					Ui.Click(editor, "Cancel");
+				});
+				Ui.Click(manager, "Add");
+				Ui.Exit(gui);
+			});
+		}
+
+		[Fact]
 		public void EditorEditsANestedCollectionAndPicksALinkedEntity()
 		{
 			Ui.Run(new Entry(), gui =>
@@ -135,8 +161,10 @@ namespace RADGui.Tests
 				OpenManager(gui);
 				Ui.Answer(DialogResult.OK, text => warned = text);
 				Ui.Menu(gui, "Entities", "Manage").PerformClick();
-				Assert.Single(gui.MdiChildren);
+				Form manager = gui.MdiChildren.Single();
+				string title = manager.Text;
 				Ui.Menu(gui, "Windows", "Cascade").PerformClick();
+				Assert.Equal(title, manager.Text);
 				Ui.Menu(gui, "Windows", "Close All").PerformClick();
 				Assert.Empty(gui.MdiChildren);
 				OpenManager(gui);
@@ -184,6 +212,36 @@ namespace RADGui.Tests
 			Assert.NotSame(owner, loaded);
 			Assert.Equal("Target", loaded.AttrEntityField.AttrStringField);
 			Assert.Same(loaded.AttrEntityField, loaded.AttrEntityCollectionField[0]);
+		}
+
+		[Fact]
+		public void ACollectionRelinksAfterItIsClearedOrGivenItsIds()
+		{
+			StorageManager.StartInit();
+			StorageManager.EndInit();
+			SampleEntityEntity entity = new SampleEntityEntity();
+			string type = typeof(SampleEntityEntity).ToString();
+			System.Func<EntityCollection> loaded = () => { EntityCollection c = new EntityCollection(); c.Type = type; c.Elems = new[] { entity.ID }; return c; };
+
+			Assert.Equal(1, loaded().Count);
+			Assert.Same(entity, new EntityCollection(loaded())[0]);
+			EntityCollection cleared = loaded();
+			cleared.Clear();
+			Assert.Equal(0, cleared.Count);
+
+			EntityCollection added = new EntityCollection(type);
+			added.Add(entity);
+			added.Clear();
+			Assert.Empty(added.Elems);
+			added.Elems = new[] { entity.ID };
+			Assert.Same(entity, added[0]);
+		}
+
+		[Fact]
+		public void AnImageMissingFromBothResourceSourcesGivesNull()
+		{
+			ResourceLoaderHelper.UserAssembly = typeof(Entry).Assembly;
+			Assert.Null(ResourceLoaderHelper.PriorityLoadBitmapStrip("images", true, "Missing", new Size(16, 16)));
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Com.JalroLin.Products.RADGui.RADGui;
 using Com.JalroLin.Products.RADGui.RADGui.Generated.Data;
@@ -9,6 +10,7 @@ using Com.JalroLin.Products.RADGui.RADGui.Generated.Forms;
 using Com.JalroLin.Products.RADGui.RADGui.User;
 using Com.JalroLin.Products.RADGui.RADGui.User.Forms;
 using Com.JalroLin.Products.RADGui.RADGui.User.Modules;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Data;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui;
 using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms;
@@ -314,6 +316,25 @@ namespace RADGui.Tests
 			});
 			Assert.Equal("About RADGui", about);
 			Assert.StartsWith("I was unable to launch the folowing command :", told);
+		}
+
+		[Fact]
+		public void AProjectFileIsReadBackWithItsEntitiesButNoOtherTypes()
+		{
+			EntityFieldEntity field = new EntityFieldEntity();
+			field.Attr_Name = "Age";
+			MemoryStream stream = new MemoryStream();
+			BinaryZipSerializer writer = new BinaryZipSerializer();
+			writer.BeginSerialize(stream, "project");
+			writer.Serialize(new object[] { field });
+			writer.Serialize(new object[] { new Version(1, 0) });
+			writer.EndSerialize();
+
+			BinaryZipSerializer reader = new BinaryZipSerializer();
+			reader.BeginDeserialize(new MemoryStream(stream.ToArray()));
+			Assert.Equal("Age", ((EntityFieldEntity)((object[])reader.Deserialize(typeof(object[])))[0]).Attr_Name);
+			Assert.Throws<SerializationException>(() => reader.Deserialize(typeof(object[])));
+			reader.EndDeserialize();
 		}
 
 		[Fact]

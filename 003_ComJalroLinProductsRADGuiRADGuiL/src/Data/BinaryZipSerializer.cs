@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using ICSharpCode.SharpZipLib.Zip;
+using Com.JalroLin.Products.RADGui.RADGuiLib.Entities;
 
 namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 {
@@ -59,6 +61,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 			zis.GetNextEntry();
 			formatter = new BinaryFormatter();
 			formatter.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
+			formatter.Binder = new EntityBinder();
 			res = formatter.Deserialize(zis);
 			formatter = null;
 			return res;
@@ -71,5 +74,24 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Lets a data file name only entities, their collections and plain values, so a changed
+		/// file cannot make the formatter build any other type.
+		/// </summary>
+		private class EntityBinder : SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Type type = Type.GetType(typeName + ", " + assemblyName, true);
+				Type element = type.IsArray ? type.GetElementType() : type;
+				if (element.IsPrimitive || element == typeof(string) || element == typeof(object) || element == typeof(DateTime)
+					|| element == typeof(EntityCollection) || typeof(Entity).IsAssignableFrom(element))
+				{
+					return type;
+				}
+				throw new SerializationException("The file holds a type that is not an entity: " + typeName);
+			}
+		}
 	}
 }

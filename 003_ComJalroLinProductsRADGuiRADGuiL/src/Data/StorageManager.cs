@@ -104,9 +104,12 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 			int count = 0;
 			object[] objs;
 			
+			// The target is read once, so a collection between a check and its use can't null it,
+			// and only live entities that were not disposed are counted and written.
 			foreach (WeakReference wr in elems)
 			{
-				if (wr.IsAlive)
+				Entity entity = (Entity) wr.Target;
+				if (entity != null && entity.IsAlive)
 				{
 					count++;
 				}
@@ -116,9 +119,9 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 			int k = 0;
 			foreach (WeakReference wr in elems)
 			{
-				if (wr.IsAlive)
+				Entity entity = (Entity) wr.Target;
+				if (entity != null)
 				{
-					Entity entity = (Entity) wr.Target;
 					if (entity.IsAlive)
 					{
 						entity.Link();

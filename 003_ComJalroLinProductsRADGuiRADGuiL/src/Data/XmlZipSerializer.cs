@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Xml.Serialization;
 using ICSharpCode.SharpZipLib.Zip;
@@ -9,6 +10,11 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 	{
 		private XmlSerializer xmlSerializer;
 		private Type[] extraTypes;
+		/// <summary>
+		/// Serializers built with extra types are not cached by the framework, and each one
+		/// generates code that is never unloaded, so one is kept per type and extra types.
+		/// </summary>
+		private static Hashtable serializers = new Hashtable();
 		
 		private ZipOutputStream zos;
 		private ZipInputStream zis;
@@ -37,7 +43,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 		{
 			ZipEntry entry = new ZipEntry(obj.ToString() + "-" + counter.ToString());
 			zos.PutNextEntry(entry);
-			xmlSerializer = new XmlSerializer(obj.GetType(), extraTypes);
+			xmlSerializer = GetSerializer(obj.GetType());
 			xmlSerializer.Serialize(zos, obj);
 			xmlSerializer = null;
 			counter++;
@@ -59,7 +65,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 		{
 			object res = null;
 			zis.GetNextEntry();
-			xmlSerializer = new XmlSerializer(type, extraTypes);
+			xmlSerializer = GetSerializer(type);
 			res = xmlSerializer.Deserialize(zis);
 			xmlSerializer = null;
 			return res;
@@ -72,5 +78,24 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 		}
 
 		#endregion
+
+		private XmlSerializer GetSerializer(Type type)
+		{
+			string key = type.AssemblyQualifiedName;
+			foreach (Type extraType in extraTypes)
+			{
+				key += ";" + extraType.AssemblyQualifiedName;
+			}
+			lock (serializers)
+			{
+				XmlSerializer serializer = (XmlSerializer) serializers[key];
+				if (serializer == null)
+				{
+					serializer = new XmlSerializer(type, extraTypes);
+					serializers[key] = serializer;
+				}
+				return serializer;
+			}
+		}
 	}
 }

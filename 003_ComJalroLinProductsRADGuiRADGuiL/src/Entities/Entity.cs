@@ -127,6 +127,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Entities
 		{
 			get
 			{
+				CheckList();
 				if (dirty)
 				{
 					array = new long[list.Count];
@@ -143,6 +144,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Entities
 			{
 				array = value;
 				list = null;
+				dirty = false;
 			}
 		}
 
@@ -151,6 +153,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Entities
 		{
 			get
 			{
+				CheckList();
 				return list;
 			}
 			set
@@ -232,7 +235,10 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Entities
 		{
 			// This call is to force the object to be relinked.
 			this.array = null;
-			this.list.Clear();
+			if (this.list != null)
+			{
+				this.list.Clear();
+			}
 			this.list = null;
 		}
 

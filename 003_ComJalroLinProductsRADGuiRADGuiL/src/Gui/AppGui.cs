@@ -159,12 +159,14 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui {
     #region Global Menu handlers
     private void FileExit_Clicked(object sender, System.EventArgs e) {
       // The flag is set only after the handlers agree. That lets CreatedFormClosing skip asking a
-      // second time; if they refuse, the close does not start.
+      // second time; if they refuse, the close does not start. It is cleared again once Close
+      // returns, so a close that did not happen asks again next time.
       askedForClose = false;
       if (this.appHandlers.CanCloseApp(this.appDataHolder, this))
         {
           askedForClose = true;
           Close();
+          askedForClose = false;
         }
     }
 
@@ -249,7 +251,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui {
       // File.
       SetupModuleMenus();
 
-      ExtendedMenuItem exitMenu = new ExtendedMenuItem("E&xit", new System.EventHandler(this.FileExit_Clicked), Shortcut.CtrlX);
+      ExtendedMenuItem exitMenu = new ExtendedMenuItem("E&xit", new System.EventHandler(this.FileExit_Clicked), Shortcut.CtrlQ);
       exitMenu.Tooltip = "Exit this program";
       exitMenu.StatusBarPanel = this.StatusBarMessagePanel;
       exitMenu.ShowShortcut = true;
@@ -411,9 +413,10 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui {
     }
     
     private void OnMenuItemSelected (string name) {
+      // The window command leaves the active child's title as it is and shows it in the status bar.
       IApplicationForm selected = base.ActiveMdiChild as IApplicationForm;
       if (selected != null) {
-        selected.Text = name;
+        SetStatusBarText(selected.Text);
       }
     }
     #endregion

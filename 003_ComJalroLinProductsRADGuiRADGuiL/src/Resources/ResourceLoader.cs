@@ -125,9 +125,13 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Resources
 			ImageList imageList = new ImageList();
 			imageList.ImageSize = imageSize;
 
-			// A non-image resource makes this cast throw; a missing one gives null, and the Bitmap
-			// constructor below then throws, so this method never returns null.
+			// A non-image resource makes this cast throw; a missing one gives null, and so does this
+			// method, so a caller can try another source.
 			Image image = (Image)GetObject(imageName);
+			if(image == null)
+			{
+				return null;
+			}
 			// Copying into a new Bitmap leaves the cached resource image untouched by
 			// MakeTransparent.
 			Bitmap bitmap = new Bitmap(image);

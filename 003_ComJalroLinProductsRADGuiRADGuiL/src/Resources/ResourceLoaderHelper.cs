@@ -142,8 +142,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Resources
 		public static ImageList LoadBitmapStrip(string baseName, bool user, string imageName, Size imageSize)
 		{
 			ResourceLoader resLoader = GetResourceLoader(baseName, user);
-			// The ResourceLoader method throws instead of returning null when the image is
-			// missing, so this result is never null.
+			// Null when the image is missing.
 			return resLoader.LoadBitmapStrip(imageName, imageSize);
 		}
 		
@@ -212,9 +211,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Resources
 		/// <returns>the newly created ImageList</returns>
 		public static ImageList PriorityLoadBitmapStrip(string baseName, bool user, string imageName, Size imageSize)
 		{
-			// Since the loaders throw rather than return null on a missing image, this null check
-			// never triggers the fallback; a missing image in the first source propagates as an
-			// exception.
+			// A missing image in the first source gives null, and the other source is tried.
 			ImageList imgList = LoadBitmapStrip(baseName, user, imageName, imageSize);
 			if (imgList == null)
 			{

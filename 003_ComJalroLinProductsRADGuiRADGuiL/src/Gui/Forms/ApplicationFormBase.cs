@@ -125,8 +125,8 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 		{
 			// Handle visibility changes to the form - if a form becomes visible
 			// after it has been created then load the window state for the form,
-			// if the form becomes hidden then save the form state.
-			if (isCreating)
+			// if the form becomes hidden then save the form state, unless the form keeps no state.
+			if (isCreating || !this.CanSaveFormState)
 			{
 				base.OnVisibleChanged(e);
 			}

@@ -432,8 +432,8 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms {
 			DateTimeState dtState = new DateTimeState();
 			Label aLabel = new Label();
 			DateTime dateTime = dtState.DateTime;
-			DateTimePicker dtpDatePicker = dtState.TimePicker;
-			DateTimePicker dtpTimePicker = dtState.DatePicker;
+			DateTimePicker dtpDatePicker = dtState.DatePicker;
+			DateTimePicker dtpTimePicker = dtState.TimePicker;
 			// The stored entry is the whole DateTimeState, not a control. GetFieldData therefore
 			// returns that state object as-is for this field.
 			fields[name] = dtState;
@@ -665,7 +665,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms {
 			aButton.TabIndex = 6;
 			aButton.Text = "...";
 			aButton.TextAlign = ContentAlignment.MiddleCenter;
-			aButton.Enabled = this.ReadOnly;
+			aButton.Enabled = !this.ReadOnly;
 			toolTip1.SetToolTip(aButton, "Select a " + tooltip);
 			aButton.Click += new EventHandler(this.MultipleItemCollection_Click);
 
@@ -745,7 +745,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms {
 			aButton.Size = new System.Drawing.Size(25, 21);
 			aButton.TabIndex = 6;
 			aButton.Text = "...";
-			aButton.Enabled = this.ReadOnly;
+			aButton.Enabled = !this.ReadOnly;
 			aButton.TextAlign = ContentAlignment.MiddleCenter;
 			aButton.Click += new EventHandler(this.SingleItemSelection_Click);
 			toolTip1.SetToolTip(aButton, "Select a " + tooltip);
@@ -1042,8 +1042,12 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms {
 			System.Windows.Forms.Control targetCon;
 			object obj = GetFieldByName( ctrlName );
 			// The match is on exact type. For selection fields the error icon goes beside the
-			// "..." button, and any other entry is cast to Control.
-			if( obj.GetType() == typeof(SingleItemSelectionState) ) {
+			// "..." button, for date/time fields beside the time picker when it is shown and the
+			// date picker otherwise, and any other entry is cast to Control.
+			if( obj.GetType() == typeof(DateTimeState) ) {
+				DateTimeState dts = (DateTimeState)obj;
+				targetCon = dts.TimePicker.Parent != null ? dts.TimePicker : dts.DatePicker;
+			} else if( obj.GetType() == typeof(SingleItemSelectionState) ) {
 				SingleItemSelectionState sis = (SingleItemSelectionState)obj;
 				targetCon = sis.Button;
 			} else if( obj.GetType() == typeof(MultipleItemCollectionState) ) {

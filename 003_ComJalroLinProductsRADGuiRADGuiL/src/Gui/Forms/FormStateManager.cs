@@ -45,7 +45,8 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 			try
 			{
 				RegistryNode node = RegistryManager.Open(RegistryManager.RootType.CurrentUserProgramRoot, "Forms/" + frm.GetType().Name);
-				node["State"] = (int)frm.WindowState;
+				// A minimized form is stored as normal, so it does not reopen hidden.
+				node["State"] = (int)(frm.WindowState == FormWindowState.Minimized ? FormWindowState.Normal : frm.WindowState);
 				// Size and position are saved only in the normal state, so the stored bounds stay
 				// the restore bounds and are not overwritten by maximized or minimized ones.
 				if ( frm.WindowState == FormWindowState.Normal)

@@ -59,18 +59,16 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Util.Registry
 			RegistryKey registryKey = null; 
 			string basePath = "";
 			
-			// Both names come from the entry assembly's attributes; a blank company name is
-			// replaced below so the path keeps a non-empty segment.
+			// Both names come from the entry assembly's attributes; a blank name is replaced below
+			// so the path keeps a non-empty segment.
 			string CompanyName = Application.CompanyName;
 			string ProductName = Application.ProductName;
 			// When Running from VS, cant get the CompanyName and ProductName
 			// Fix it there
 			if (CompanyName.Trim() == "")
 				CompanyName = "Example Author";
-			// A product named exactly "TestApp" becomes empty, which leaves a trailing "/" in the
-			// program paths; OpenSubKey strips it, so those roots resolve to the company key.
-			if (ProductName.Trim() == "TestApp")
-				ProductName = "";
+			if (ProductName.Trim() == "")
+				ProductName = "TestApp";
 
 			switch (root)
 			{
@@ -127,7 +125,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Util.Registry
 			RegistryNode node = new RegistryNode(registryKey); 
 			// Example: basePath "Software" with empty extraPath gives "Software/", trimmed later
 			// to "Software". With no basePath and no extraPath the path becomes empty, and
-			// OpenSubKey then throws on indexing.
+			// OpenSubKey then throws an ArgumentException.
 			return node.OpenSubKey((basePath + "/" + extraPath).TrimStart('/'), writable, canCreate); 
         }
 

@@ -101,7 +101,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Util.Registry
 			bool retry = true;
 
 			// Trim all "/" at the end
-			while (path[path.Length - 1] == '/')
+			while (path.Length > 0 && path[path.Length - 1] == '/')
 				path = path.Substring(0, path.Length - 1);
 
 			// The count of 255 caps the number of segments; any extra slashes stay inside the last
@@ -120,11 +120,14 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Util.Registry
 					return null;
 
 				// Both branches are identical; intermediate keys are opened with the same writable
-				// flag as the final one.
+				// flag as the final one, and closed once their child is open.
+				RegistryKey parent = sKey;
 				if (count == last)
 					sKey = sKey.OpenSubKey(s, writable);
 				else
 					sKey = sKey.OpenSubKey(s, writable);
+				if (parent != rootKey)
+					parent.Close();
 
 				// On the first missing segment the whole path is created again from this node's
 				// key; existing parents are reopened by CreateSubKey, not duplicated.
@@ -160,8 +163,11 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Util.Registry
 					return null;
 	
 				// CreateSubKey opens existing keys for writing, so the returned node is always
-				// writable regardless of the caller's flag.
+				// writable regardless of the caller's flag. Intermediate keys are closed.
+				RegistryKey parent = sKey;
 				sKey = sKey.CreateSubKey(s);
+				if (parent != rootKey)
+					parent.Close();
 			}
 			return new RegistryNode(sKey);
 		}
