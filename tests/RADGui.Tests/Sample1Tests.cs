@@ -24,16 +24,19 @@ namespace RADGui.Tests
 		}
 
 		[Fact]
-		public void DummyTwoShowsItsServiceMessage()
+		public void EachDummyItemShowsItsServiceMessage()
 		{
-			string shown = null;
+			string[] shown = new string[2];
 			Ui.Run(new Sample1Entry(), gui =>
 			{
-				Ui.Answer(DialogResult.OK, text => shown = text);
-				Ui.Menu(gui, "Dummy", "Dummy#1", "Dummy #2").PerformClick();
+				Assert.Equal(new[] { "Dummy#1", "Dummy #2" }, Ui.Menu(gui, "Dummy").MenuItems.Cast<MenuItem>().Select(m => m.Text.Replace("&", "")));
+				Ui.Answer(DialogResult.OK, text => shown[0] = text);
+				Ui.Menu(gui, "Dummy", "Dummy#1").PerformClick();
+				Ui.Answer(DialogResult.OK, text => shown[1] = text);
+				Ui.Menu(gui, "Dummy", "Dummy #2").PerformClick();
 				Ui.Exit(gui);
 			});
-			Assert.Equal("The feature your are trying to use is not implemented yet.", shown);
+			Assert.All(shown, text => Assert.Equal("The feature your are trying to use is not implemented yet.", text));
 		}
 
 		[Fact]

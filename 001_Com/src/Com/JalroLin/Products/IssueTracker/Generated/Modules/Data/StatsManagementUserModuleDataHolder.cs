@@ -80,7 +80,7 @@ namespace Com.JalroLin.Products.IssueTracker.Generated.Modules.Data
 			this.attrOpenIssues = new EntityCollection(typeof(IssueEntity).ToString());
 			this.attrClosedIssues = new EntityCollection(typeof(IssueEntity).ToString());
 			this.attrFixedIssues = new EntityCollection(typeof(IssueEntity).ToString());
-			this.attrAllIssues = new EntityCollection(typeof(ProductEntity).ToString());
+			this.attrAllIssues = new EntityCollection(typeof(IssueEntity).ToString());
 		}
 
 		public void LoadPersistentData()

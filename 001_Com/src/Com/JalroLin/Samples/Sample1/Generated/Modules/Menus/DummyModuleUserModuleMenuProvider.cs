@@ -51,9 +51,8 @@ namespace Com.JalroLin.Samples.Sample1.Generated.Modules.Menus
       mi1.Click += new EventHandler(this.ExtendedMenuItem1Handler);
 
       ExtendedMenuItem mi2 = new ExtendedMenuItem("Dummy #2");
-      // Dummy #2 is added under Dummy #1, not under the top submenu, so it appears as a nested
-      // entry.
-      mi1.MenuItems.Add(mi2);
+      // Dummy #2 is added beside Dummy #1, so each item runs its own service.
+      ((Menu)menuManager.GetSubMenu("&Dummy")).MenuItems.Add(mi2);
       mi2.Tooltip = "This is a dummy menu";
     	mi2.StatusBarPanel = Gui.StatusBarMessagePanel;
       mi2.Click += new EventHandler(this.ExtendedMenuItem2Handler);
