@@ -155,17 +155,27 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 		public void DoGeneration()
 		{
 			// Execute generator plugins
-			foreach(ICodeGeneratorPlugin plugin in codeGeneratorPlugins)
+			try
 			{
-				// Runs on the worker thread started by Generate, not the UI thread; every plugin
-				// receives the same TemplateManager, so LoadTemplates must have registered the
-				// templates beforehand.
-				plugin.Generate(tm, appDataHolder.Attr_Project);
-				// One Step per plugin, matching NumSteps = plugin count set in Generate; Done is
-				// reached only if no plugin throws, since nothing here catches.
-				gpf.Step();
+				foreach(ICodeGeneratorPlugin plugin in codeGeneratorPlugins)
+				{
+					// Runs on the worker thread started by Generate, not the UI thread; every plugin
+					// receives the same TemplateManager, so LoadTemplates must have registered the
+					// templates beforehand.
+					plugin.Generate(tm, appDataHolder.Attr_Project);
+					// One Step per plugin, matching NumSteps = plugin count set in Generate; Done is
+					// reached only if no plugin throws.
+					gpf.Step();
+				}
+				gpf.Done();
 			}
-			gpf.Done();
+			catch (System.Exception ex)
+			{
+				// A failing plugin ends the generation; the progress form says why and can be
+				// closed.
+				gpf.Failed("Exception : " + ex.GetType().ToString() + "\n" + 
+						   "Message : " + ex.Message);
+			}
 		}
 		private void AddProjectValidationReportLine(string msg, ValidationReportLine.MsgType type)
 		{

@@ -27,11 +27,11 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 			}
 		}
 		/// <summary>
-		/// Adds one step per manager form to the progress total.
+		/// Adds two steps per editor form, its form and its event handlers, to the progress total.
 		/// </summary>
 		public void UpdateStepCount (ProjectEntity project)
 		{
-			gpf.AddSteps (project.Attr_ManagerForms.Elems.Length);
+			gpf.AddSteps (project.Attr_EditorForms.Elems.Length * 2);
 		}
 		public string Name
 		{

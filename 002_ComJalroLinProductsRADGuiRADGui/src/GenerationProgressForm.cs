@@ -83,6 +83,19 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 		}
 
 		/// <summary>
+		/// Tells that generation stopped on an error and lets the form be closed.
+		/// </summary>
+		public void Failed(string message)
+		{
+			OnOwnThread(delegate
+			{
+				Text = "Code generation failed";
+				close.Enabled = true;
+				MessageBox.Show(this, "Problem generating code!\n\n" + message, "Generation error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			});
+		}
+
+		/// <summary>
 		/// Lists a file and what was done with it.
 		/// </summary>
 		public void Notify(string path, string message, GenerationStatus status)

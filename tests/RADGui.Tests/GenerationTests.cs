@@ -43,11 +43,19 @@ namespace RADGui.Tests
 			string output = Path.ChangeExtension(file, null) + "-out";
 			if (Directory.Exists(output)) Directory.Delete(output, true);
 			string[] first = null, second = null;
+			string failure = null;
 			RADGuiTests.Start(gui =>
 			{
 				RADGuiTests.NewProject(gui, file);
 				RADGuiTests.BuildProject(gui);
 				first = Generate(gui);
+				// A folder where the last generator writes a file makes it fail; the dialog says so and closes.
+				string blocked = Path.Combine(output, "Generated", "Entry.cs");
+				File.Delete(blocked);
+				Directory.CreateDirectory(blocked);
+				Ui.Answer(DialogResult.OK, text => failure = text);
+				Generate(gui);
+				Directory.Delete(blocked);
 				second = Generate(gui);
 				Ui.Exit(gui, DialogResult.No);
 			});
@@ -58,6 +66,7 @@ namespace RADGui.Tests
 			Assert.Contains("Preserved " + output + "/User/Modules/ShopsUserModule.cs", second);
 			Assert.Contains("Preserved " + output + "/User/Events/ApplicationHandlers.cs", second);
 			Assert.Contains("Created " + output + "/Generated/Entry.cs", second);
+			Assert.StartsWith("Problem generating code!", failure);
 
 			ProcessStartInfo compile = new ProcessStartInfo("sh", "compileDebug.bat");
 			compile.WorkingDirectory = output;

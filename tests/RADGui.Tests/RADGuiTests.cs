@@ -262,6 +262,9 @@ namespace RADGui.Tests
 				Ui.Pick("Shops");
 				Ui.Menu(gui, "User Modules", "Remove User module").PerformClick();
 				Assert.Equal(0, project.Attr_UserModules.Count);
+				EntityEditorFormEntity loose = new EntityEditorFormEntity();
+				loose.Attr_Name = "Loose";
+				project.Attr_EditorForms.Add(loose);
 
 				Ui.Menu(gui, "Entities", "Manage Entities").PerformClick();
 				Ui.Menu(gui, "Global Variables", "Manage Global Variables").PerformClick();
@@ -270,6 +273,7 @@ namespace RADGui.Tests
 				Ui.Menu(gui, "User Modules", "Manage User modules").PerformClick();
 				Assert.Equal(new[] { project.Attr_Entities, project.Attr_GlobalVariables, project.Attr_EditorForms, project.Attr_ManagerForms, project.Attr_UserModules },
 					gui.MdiChildren.Cast<EntityManagerForm>().Select(m => m.Collection));
+				Assert.Contains(Ui.Find<ListView>(gui.MdiChildren[2], l => true).Items.Cast<ListViewItem>(), i => i.Text == "Loose" && i.SubItems[2].Text == "[None]");
 				Ui.Exit(gui, DialogResult.No);
 			});
 		}

@@ -33,8 +33,8 @@ namespace Com.JalroLin.Products.RADGui.RADGui.Generated.Forms
                 result = AddColumn(	foo.Attr_Name, 	fnt);
           
             AddColumn(result,	foo.Attr_Title, fnt);
-            // A definition with no target entity fails here, since Attr_Entity is dereferenced.
-            AddColumn(result,	foo.Attr_Entity.Attr_Name, fnt);
+            // A definition with no target entity shows "[None]", as the manager forms' list does.
+            AddColumn(result,	foo.Attr_Entity != null ? foo.Attr_Entity.Attr_Name : "[None]", fnt);
 	          }
 			return result;
 		}

@@ -40,7 +40,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.Generated.Forms
 		protected override void LoadData() {
 			UserModuleEntity entity = (UserModuleEntity)Entity;
 			// This registers the module being edited as the current one in the shared holder.
-			// Service editors opened from here read it back to set their owning module.
+			// Service editors opened from here take their owning module from their parent entity.
 			appDataHolder.Attr_GlobalUserModule = entity;
 			TextBox _tb0 = (TextBox)GetFieldByName("Name");
 			_tb0.Text = entity.Attr_Name;

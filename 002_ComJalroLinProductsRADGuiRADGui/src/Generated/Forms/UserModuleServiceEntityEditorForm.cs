@@ -12,8 +12,8 @@ namespace Com.JalroLin.Products.RADGui.RADGui.Generated.Forms
 	using Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms.Events;
 
 	/// <summary>
-	/// Editor for a service of a user module. It links the service to whichever module is currently
-	/// registered in the shared holder.
+	/// Editor for a service of a user module. It links the service to its parent entity, the module
+	/// whose editor opened it.
 	/// </summary>
 	public class UserModuleServiceEntityEditorForm : EntityEditorForm {
 		protected ApplicationDataHolder appDataHolder;
@@ -44,7 +44,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.Generated.Forms
 			//
 			//Set the user module
 			//
-			entity.Attr_UserModule = appDataHolder.Attr_GlobalUserModule;
+			entity.Attr_UserModule = (UserModuleEntity)ParentEntity;
 		}
 		
 		protected override void SaveData() {
@@ -56,7 +56,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.Generated.Forms
 			//
 			//Set the user module
 			//
-			entity.Attr_UserModule = appDataHolder.Attr_GlobalUserModule;
+			entity.Attr_UserModule = (UserModuleEntity)ParentEntity;
 		}
 		
 		protected override void Dispose(bool disposing) {

@@ -40,9 +40,11 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 					switch(r){
 						case DialogResult.OK:
 							appDataHolder.Attr_Project = project;
-							// The company info edited in the form is replaced here by a fresh
-							// CompanyInfoEntity before the globals are bound.
-							appDataHolder.Attr_Project.Attr_CompanyInfo = new CompanyInfoEntity();
+							// The project keeps the company info it was given; a fresh one is made
+							// only when it has none, before the globals are bound.
+							if(appDataHolder.Attr_Project.Attr_CompanyInfo == null){
+								appDataHolder.Attr_Project.Attr_CompanyInfo = new CompanyInfoEntity();
+							}
 							UpDateGlobals();
 							// If the user cancels the save dialog or the save fails, the project
 							// stays in memory but is marked as no project, under "noname.prj".
@@ -402,6 +404,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 		// NEW FORMAT
 		private void SaveProjectFileNewFormat(string filename){
 			FileProgress form = null;
+			BufferedStream outputStream = null;
 			try{
 				BinaryZipSerializer cmr = new BinaryZipSerializer();
 				//---------------------------------------------------------------------
@@ -420,7 +423,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 				Application.DoEvents();
 
 
-				BufferedStream outputStream = new BufferedStream(File.Create(filename),1024*4);
+				outputStream = new BufferedStream(File.Create(filename),1024*4);
 				cmr.BeginSerialize(outputStream,"Binary:RADGui Project saved (" + System.DateTime.Now.ToString() + "). Visit www.vendor.example for more information.");
 				int pos = 1;
 				form.Min = 1;
@@ -446,6 +449,8 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 			}catch(Exception exc){
 				throw exc;
 			}finally{
+				// Closes the file also when serialization threw; after EndSerialize it is already closed.
+				if(outputStream != null) outputStream.Close();
 				Gui.Enabled = true;
 				if(form != null) form.Close();
 				Gui.SetStatusBarText("Done");
@@ -455,6 +460,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 		// NOT USED
 		private void SaveProjectFileAsXML(string filename){
 			FileProgress form = null;
+			BufferedStream outputStream = null;
 			try{
 				XmlZipSerializer cmr = new XmlZipSerializer(types);
 				//---------------------------------------------------------------------
@@ -471,7 +477,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 				Application.DoEvents();
 
 
-				BufferedStream outputStream = new BufferedStream(File.Create(filename),1024*4);
+				outputStream = new BufferedStream(File.Create(filename),1024*4);
 				cmr.BeginSerialize(outputStream,"RADGui Project saved (" + System.DateTime.Now.ToString() + "). Visit www.vendor.example for more information.");
 				int pos = 1;
 				form.Min = 1;
@@ -495,6 +501,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 			}catch(Exception exc){
 				throw exc;
 			}finally{
+				if(outputStream != null) outputStream.Close();
 				Gui.Enabled = true;
 				if(form != null) form.Close();
 				Gui.SetStatusBarText("Done");

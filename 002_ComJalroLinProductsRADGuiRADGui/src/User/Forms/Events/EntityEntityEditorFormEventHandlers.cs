@@ -103,7 +103,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Forms.Events
             else
             {
                 // A collection cannot serve as the title field, which must hold a single value.
-                EntityFieldEntity fld = (EntityFieldEntity)val_StateTitle.SelectedEntity;
+                EntityFieldEntity fld = val_Title;
                 if (fld.Attr_Type == "EntityCollection")
                     SetError("Title", "Title field cannot be of type EntityCollection");
 
