@@ -10,7 +10,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 		private static Hashtable types = new Hashtable();
 		private static bool initComplete = false;
 		private static int seed = 1;
-		private static object oseed = seed;
+		private static object seedLock = seed;
 		#region Protected Static Methods
 
 		protected static Hashtable GetTable(string type)
@@ -41,7 +41,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 		{
 			string type = entity.GetType().ToString();
 			Hashtable table = GetTable(type);
-			lock(oseed)
+			lock(seedLock)
 			{
 				entity.ID = DateTime.Now.Ticks + seed;
 				seed++;
@@ -97,7 +97,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 			initComplete = true;
 		}
 
-		public static void Serialize(IZipSerializer xzs, Type type)
+		public static void Serialize(IZipSerializer serializer, Type type)
 		{
 			Hashtable table = GetTable(type.ToString());
 			ArrayList elems = new ArrayList(table.Values);
@@ -130,14 +130,14 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 					}
 				}
 			}
-			xzs.Serialize(objs);
+			serializer.Serialize(objs);
 		}
 
 
-		public static void Deserialize(IZipSerializer xzs, Type type)
+		public static void Deserialize(IZipSerializer serializer, Type type)
 		{
 			Hashtable table = GetTable(type.ToString());
-			object[] objs = (object[]) xzs.Deserialize(typeof(object[]));
+			object[] objs = (object[]) serializer.Deserialize(typeof(object[]));
 		
 			foreach (Entity entity in objs)
 			{
@@ -146,16 +146,16 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 		}
 
 
-		public static void SerializeEntity(IZipSerializer xzs, Entity entity)
+		public static void SerializeEntity(IZipSerializer serializer, Entity entity)
 		{
 			entity.Link();
-			xzs.Serialize(entity);
+			serializer.Serialize(entity);
 		}
 
-		public static Entity DeserializeEntity(IZipSerializer xzs, Type type)
+		public static Entity DeserializeEntity(IZipSerializer serializer, Type type)
 		{
 			Hashtable table = GetTable(type.ToString());
-			object obj = xzs.Deserialize(type);
+			object obj = serializer.Deserialize(type);
 			Entity entity = obj as Entity;
 			table[entity.ID] = entity;
 			return entity;

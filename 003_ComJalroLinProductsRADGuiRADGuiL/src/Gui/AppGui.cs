@@ -55,15 +55,15 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui {
     public void ShowDuplicateWindowErrorBox(ApplicationFormBase form, object key) {
       string typeName = form.GetType().FullName;
       Hashtable t = this.EnsureTable(typeName);
-      ApplicationFormBase new_ = (ApplicationFormBase)t[key];
-      if (new_ != null) {
+      ApplicationFormBase openForm = (ApplicationFormBase)t[key];
+      if (openForm != null) {
         // The existing window is tinted while the modal box is up, so the user can see which one
         // is meant. Its own colour comes back once the box is dismissed.
-        Color DefColor = new_.BackColor;
-        new_.BackColor = Color.Goldenrod;
+        Color backColor = openForm.BackColor;
+        openForm.BackColor = Color.Goldenrod;
         MessageBox.Show("Window already open", "This window cannot be opened twice",
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
-        new_.BackColor = DefColor;
+        openForm.BackColor = backColor;
       }
     }
 
@@ -231,16 +231,16 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui {
     }
 
     private void SetupModuleData() {
-      foreach (IUserModuleImplementation ium in appModules) {
-        ium.ApplicationDataHolder = appDataHolder;
+      foreach (IUserModuleImplementation module in appModules) {
+        module.ApplicationDataHolder = appDataHolder;
       }
     }
 
     private void SetupModuleMenus() {
-      foreach (IUserModuleImplementation ium in appModules) {
+      foreach (IUserModuleImplementation module in appModules) {
         // The provider gets its module's Gui before SetupMenus is called on it.
-        ium.MenuProvider.Gui = ium.Gui;
-        ium.MenuProvider.SetupMenus(menuManager);
+        module.MenuProvider.Gui = module.Gui;
+        module.MenuProvider.SetupMenus(menuManager);
       }
     }
 

@@ -60,16 +60,16 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms
 
 		private void DateTimePickerDateValueChanged(Object sender, EventArgs e)
 		{
-			DateTimePicker tmp = (DateTimePicker) sender;
-			dtTime.Value = tmp.Value;
-			this.dateTime = tmp.Value;
+			DateTimePicker picker = (DateTimePicker) sender;
+			dtTime.Value = picker.Value;
+			this.dateTime = picker.Value;
 		}
 
 		private void DateTimePickerTimeValueChanged(Object sender, EventArgs e)
 		{
-			DateTimePicker tmp = (DateTimePicker) sender;
-			dtDate.Value = tmp.Value;
-			this.dateTime = tmp.Value;
+			DateTimePicker picker = (DateTimePicker) sender;
+			dtDate.Value = picker.Value;
+			this.dateTime = picker.Value;
 		}
 
 

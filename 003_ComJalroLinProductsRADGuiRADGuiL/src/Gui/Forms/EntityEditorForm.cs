@@ -967,15 +967,15 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms {
 		public virtual System.Windows.Forms.DialogResult Execute() {
 			// Returns Cancel without showing anything if the shell already has a window registered
 			// for this entity.
-			DialogResult assgnResult = DialogResult.Cancel;
+			DialogResult result = DialogResult.Cancel;
 
 			this.isModal = true;
 			this.Key = entity;
 			if( this.Gui.IsWindowOpen( this, Key ) == false ) {
 				this.Gui.RegisterWindowOpen( this, Key );
-				assgnResult = this.ShowDialog();
+				result = this.ShowDialog();
 			}
-			return assgnResult;
+			return result;
 		}
 
 
@@ -985,16 +985,16 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms {
 		/// <param name="modal"></param>
 		/// <returns></returns>
 		public virtual System.Windows.Forms.DialogResult Execute( bool modal ) {
-			DialogResult assgnResult = DialogResult.Cancel;
+			DialogResult result = DialogResult.Cancel;
 
 			if( modal ) {
-				assgnResult = this.Execute();
+				result = this.Execute();
 			} else {
 				// The MDI path always reports Cancel here, so only a modal call tells the caller
 				// whether the edits were accepted.
 				this.ExecuteMdi();
 			}
-			return assgnResult;
+			return result;
 		}
 
 		/// <summary>
@@ -1026,11 +1026,11 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms {
 		public object GetFieldByName( string ctrlName ) {
 			// Hashtable yields null for an unknown key, so a missing field always throws rather
 			// than returning null.
-			object assgn = fields[ctrlName];
-			if( assgn == null ) {
+			object field = fields[ctrlName];
+			if( field == null ) {
 				throw new FieldNotFoundException( "Field not found: " + ctrlName );
 			}
-			return assgn;
+			return field;
 		}
 
 		/// <summary>
@@ -1067,24 +1067,24 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms {
 		/// <returns>The data.</returns>
 		public object GetFieldData( string name ) {
 			object obj = this.GetFieldByName( name );
-			object assgn = null;
+			object data = null;
 			// GetFieldByName never returns null, so the final branch returns the state object for
 			// date and selection fields.
 			if( obj != null ) {
 				if( obj.GetType() == typeof(CheckBox) ) {
 					CheckBox cb = (CheckBox)obj;
-					assgn = cb.Checked;
+					data = cb.Checked;
 				} else if( obj.GetType() == typeof(TextBox) ) {
 					TextBox tb = (TextBox)obj;
-					assgn = tb.Text;
+					data = tb.Text;
 				} else if( obj.GetType() == typeof(ComboBox) ) {
 					ComboBox cb = (ComboBox)obj;
-					assgn = cb.SelectedItem;
+					data = cb.SelectedItem;
 				} else {
-					assgn = obj;
+					data = obj;
 				}
 			}
-			return assgn;
+			return data;
 		}
 
 
@@ -1269,13 +1269,13 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms {
 		}
 
 		private void DateTimePickerEnter(object sender, EventArgs e) {
-			DateTimePicker tb = (DateTimePicker)sender;
-			tb.BackColor = Color.LemonChiffon;
+			DateTimePicker picker = (DateTimePicker)sender;
+			picker.BackColor = Color.LemonChiffon;
 		}
 
 		private void DateTimePickerLeave(object sender, EventArgs e) {
-			DateTimePicker tb = (DateTimePicker)sender;
-			tb.BackColor = SystemColors.Window;
+			DateTimePicker picker = (DateTimePicker)sender;
+			picker.BackColor = SystemColors.Window;
 		}
 	}
 }

@@ -61,14 +61,14 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Util.Registry
 			
 			// Both names come from the entry assembly's attributes; a blank name is replaced below
 			// so the path keeps a non-empty segment.
-			string CompanyName = Application.CompanyName;
-			string ProductName = Application.ProductName;
+			string companyName = Application.CompanyName;
+			string productName = Application.ProductName;
 			// When Running from VS, cant get the CompanyName and ProductName
 			// Fix it there
-			if (CompanyName.Trim() == "")
-				CompanyName = "Example Author";
-			if (ProductName.Trim() == "")
-				ProductName = "TestApp";
+			if (companyName.Trim() == "")
+				companyName = "Example Author";
+			if (productName.Trim() == "")
+				productName = "TestApp";
 
 			switch (root)
 			{
@@ -85,7 +85,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Util.Registry
 					registryKey = Microsoft.Win32.Registry.CurrentUser;
 					// Forward slashes are used as separators here because RegistryNode splits on
 					// "/", not on the registry's native backslash.
-					basePath = "Software/" + CompanyName + "/" + ProductName;
+					basePath = "Software/" + companyName + "/" + productName;
 					break;
 				case RootType.CurrentUserSoftwareRoot:
 					registryKey = Microsoft.Win32.Registry.CurrentUser;
@@ -93,7 +93,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Util.Registry
 					break;
 				case RootType.CurrentUserSoftwareCompanyRoot:
 					registryKey = Microsoft.Win32.Registry.CurrentUser;
-					basePath = "Software/" + CompanyName;
+					basePath = "Software/" + companyName;
 					break;
 				case RootType.DynDataRoot:
 					// Only meaningful on old Windows versions; on current ones opening this root
@@ -108,7 +108,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Util.Registry
 					break;
 				case RootType.ProgramRoot:
 					registryKey = Microsoft.Win32.Registry.LocalMachine;
-					basePath = "Software/" + CompanyName + "/" + ProductName;
+					basePath = "Software/" + companyName + "/" + productName;
 					break;
 				case RootType.SoftwareRoot:
 					registryKey = Microsoft.Win32.Registry.LocalMachine;
@@ -116,7 +116,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Util.Registry
 					break;
 				case RootType.SoftwareCompanyRoot:
 					registryKey = Microsoft.Win32.Registry.LocalMachine;
-					basePath = "Software/" + CompanyName;
+					basePath = "Software/" + companyName;
 					break;
 				case RootType.UsersRoot:
 					registryKey = Microsoft.Win32.Registry.Users;

@@ -95,7 +95,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Util.Registry
 		public RegistryNode OpenSubKey(string path, bool writable, bool canCreate)
 		{
 			RegistryKey sKey = rootKey;
-			string[] esc_path = null;
+			string[] segments = null;
 			int count = 0;
 			int last = 0;
 			bool retry = true;
@@ -106,10 +106,10 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Util.Registry
 
 			// The count of 255 caps the number of segments; any extra slashes stay inside the last
 			// segment.
-			esc_path = path.Split(new char[] { '/' }, 255);
-			last = esc_path.Length - 1;
+			segments = path.Split(new char[] { '/' }, 255);
+			last = segments.Length - 1;
 
-			foreach (string s in esc_path)
+			foreach (string s in segments)
 			{
 				// Doubled or leading slashes produce empty segments and throw, so paths must be
 				// relative with single separators.
@@ -152,9 +152,9 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Util.Registry
 			RegistryKey sKey = rootKey;
 			// Same split and validation as OpenSubKey, but without the trailing-slash trim, so a
 			// trailing "/" throws here.
-			string[] esc_path = path.Split(new char[] { '/' }, 255);
+			string[] segments = path.Split(new char[] { '/' }, 255);
 
-			foreach (string s in esc_path)
+			foreach (string s in segments)
 			{
 				if (s.Trim() == "")
 					throw new ArgumentException("Path is invalid");
