@@ -35,7 +35,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Data
 		{
 			zos = new ZipOutputStream(stream);
 			zos.SetComment(comment);
-			zos.SetLevel((int) ICSharpCode.SharpZipLib.Zip.Compression.Deflater.BEST_SPEED);
+			zos.SetLevel(ICSharpCode.SharpZipLib.Zip.Compression.Deflater.BEST_SPEED);
 			counter = 0;
 		}
 

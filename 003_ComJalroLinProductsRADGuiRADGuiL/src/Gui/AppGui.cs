@@ -459,7 +459,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui {
     }
 
     public void Main() {
-      Application.Run((Form)this);
+      Application.Run(this);
     }
 
     protected override void OnLoad(EventArgs e) {

@@ -57,9 +57,8 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Resources
 				// chain.
 				retObject = rm.GetObject(resID, ci);
 			}
-			catch(Exception exc)
+			catch(Exception)
 			{
-				exc.Message.GetType();
 				// Any lookup failure is folded into a null result, so callers cannot tell a
 				// missing entry from a broken resource file.
 				retObject = null;

@@ -250,7 +250,6 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms {
 			this.AutoScroll = true;
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 			this.MaximizeBox = false;
-			this.MaximizeBox = false;
 			this.ShowInTaskbar = false;
 
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
@@ -431,7 +430,6 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms {
 		protected void CreateDateTimePickerBox( string name, string label, string tooltip, bool showDate, bool showTime ) {
 			DateTimeState dtState = new DateTimeState();
 			Label aLabel = new Label();
-			DateTime dateTime = dtState.DateTime;
 			DateTimePicker dtpDatePicker = dtState.DatePicker;
 			DateTimePicker dtpTimePicker = dtState.TimePicker;
 			// The stored entry is the whole DateTimeState, not a control. GetFieldData therefore

@@ -99,8 +99,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Menus
     /// </summary>
     public ExtendedMenuItem GetSubMenu(ExtendedMenuItem parent, string caption)
     {
-      Menu.MenuItemCollection mi = parent.MenuItems;
-      foreach(ExtendedMenuItem item in mi)
+      foreach(ExtendedMenuItem item in parent.MenuItems)
       {
         if(item.Text == caption)
         {

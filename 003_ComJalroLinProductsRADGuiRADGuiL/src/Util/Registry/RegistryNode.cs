@@ -27,8 +27,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Util.Registry
 		{
 			get 
 			{
-				object value = GetValue(name);
-				return value;
+				return GetValue(name);
 			}
 			set 
 			{
