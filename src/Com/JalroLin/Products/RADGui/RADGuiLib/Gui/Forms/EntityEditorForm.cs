@@ -1032,7 +1032,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms {
 		}
 
 		/// <summary>
-		/// Retrieves a control (the actual euclid ui control) for the field with the given name.
+		/// Retrieves a control (the actual Windows Forms control) for the field with the given name.
 		/// </summary>
 		/// <param name="ctrlName">The name of the field to retrieve.</param>
 		/// <returns>The control.</returns>
@@ -1127,7 +1127,7 @@ namespace Com.JalroLin.Products.RADGui.RADGuiLib.Gui.Forms {
 		}
 
 		/// <summary>
-		/// Sets the error icon on a control (the actual euclid ui control).
+		/// Sets the error icon on a control (the actual Windows Forms control).
 		/// </summary>
 		/// <param name="control">The control.</param>
 		/// <param name="value">The value associated with the error.</param>
