@@ -183,88 +183,88 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 			// The counter gives each generated local a unique name inside one generated method.
 			// For example, a string field then an int field yield tb0 and tb1. Every case that
 			// emits a local increments it, so no two fields in the same method share a name.
-			int ftr = 0;
+			int localIndex = 0;
 			foreach(ListFieldEntity lf in form.Attr_ListFields)
 			{
 				switch (lf.Attr_Field.Attr_Type)
 				{
 					case "string":
-						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttb{0}.Text = theEntity.Attr{1};\n", ftr, lf.Attr_Field.Attr_Name);
-						ftr++;
+						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttb{0}.Text = theEntity.Attr{1};\n", localIndex, lf.Attr_Field.Attr_Name);
+						localIndex++;
 						break;
 					case "boolean":
-						sb2.AppendFormat ("\t\t\tCheckBox cb{0} = (CheckBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\tcb{0}.Checked  = theEntity.Attr{1};\n", ftr, lf.Attr_Field.Attr_Name);
-						ftr++;
+						sb2.AppendFormat ("\t\t\tCheckBox cb{0} = (CheckBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tcb{0}.Checked  = theEntity.Attr{1};\n", localIndex, lf.Attr_Field.Attr_Name);
+						localIndex++;
 						break;
 					case "int":
-						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttb{0}.Text = theEntity.Attr{1}.ToString();\n", ftr, lf.Attr_Field.Attr_Name);
-						ftr++;
+						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttb{0}.Text = theEntity.Attr{1}.ToString();\n", localIndex, lf.Attr_Field.Attr_Name);
+						localIndex++;
 						break;
 					case "int64":
-						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttb{0}.Text = theEntity.Attr{1}.ToString();\n", ftr, lf.Attr_Field.Attr_Name);
-						ftr++;
+						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttb{0}.Text = theEntity.Attr{1}.ToString();\n", localIndex, lf.Attr_Field.Attr_Name);
+						localIndex++;
 						break;
 					case "float":
-						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttb{0}.Text = theEntity.Attr{1}.ToString();\n", ftr, lf.Attr_Field.Attr_Name);
-						ftr++;
+						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttb{0}.Text = theEntity.Attr{1}.ToString();\n", localIndex, lf.Attr_Field.Attr_Name);
+						localIndex++;
 						break;
 					case "double":
-						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttb{0}.Text = theEntity.Attr{1}.ToString();\n", ftr, lf.Attr_Field.Attr_Name);
-						ftr++;
+						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttb{0}.Text = theEntity.Attr{1}.ToString();\n", localIndex, lf.Attr_Field.Attr_Name);
+						localIndex++;
 						break;
 					case "Date":
-						sb2.AppendFormat ("\t\t\tDateTimeState dts{0} = (DateTimeState)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\tdts{0}.DateTime = theEntity.Attr{1};\n", ftr, lf.Attr_Field.Attr_Name);
-						ftr++;
+						sb2.AppendFormat ("\t\t\tDateTimeState dts{0} = (DateTimeState)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tdts{0}.DateTime = theEntity.Attr{1};\n", localIndex, lf.Attr_Field.Attr_Name);
+						localIndex++;
 						break;
 					case "Time":
-						sb2.AppendFormat ("\t\t\tDateTimeState dts{0} = (DateTimeState)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\tdts{0}.DateTime = theEntity.Attr{1};\n", ftr, lf.Attr_Field.Attr_Name);
-						ftr++;
+						sb2.AppendFormat ("\t\t\tDateTimeState dts{0} = (DateTimeState)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tdts{0}.DateTime = theEntity.Attr{1};\n", localIndex, lf.Attr_Field.Attr_Name);
+						localIndex++;
 						break;
 					case "DateTime":
-						sb2.AppendFormat ("\t\t\tDateTimeState dts{0} = (DateTimeState)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\tdts{0}.DateTime = theEntity.Attr{1};\n", ftr, lf.Attr_Field.Attr_Name);
-						ftr++;
+						sb2.AppendFormat ("\t\t\tDateTimeState dts{0} = (DateTimeState)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tdts{0}.DateTime = theEntity.Attr{1};\n", localIndex, lf.Attr_Field.Attr_Name);
+						localIndex++;
 						break;
 					case "EntityCollection":
-						sb2.AppendFormat ("\t\t\tMultipleItemCollectionState mic{0} = (MultipleItemCollectionState)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);	
-						sb2.AppendFormat ("\t\t\tmic{0}.Collection = new EntityCollection(theEntity.Attr{1});\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tMultipleItemCollectionState mic{0} = (MultipleItemCollectionState)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);	
+						sb2.AppendFormat ("\t\t\tmic{0}.Collection = new EntityCollection(theEntity.Attr{1});\n", localIndex, lf.Attr_Field.Attr_Name);
 						// The manager form is typed with the field's SubType, which is the element
 						// entity type of the collection.
-						sb2.AppendFormat ("\t\t\tmic{0}.Form = new {1}EntityManagerForm(this.Gui, typeof({2}Entity));\n", ftr, lf.Attr_ManagerForm.Attr_Name, lf.Attr_Field.Attr_SubType);
-						sb2.AppendFormat ("\t\t\tmic{0}.Form.EditorForm = new {1}EntityEditorForm(this.Gui);\n", ftr, lf.Attr_EditorForm.Attr_Name);
-						sb2.AppendFormat ("\t\t\tmic{0}.Form.EditorForm.ParentEntity = theEntity;\n", ftr );
-						sb2.AppendFormat ("\t\t\tUpdateMultipleItemCollection(mic{0});\n", ftr);
-						ftr++;
+						sb2.AppendFormat ("\t\t\tmic{0}.Form = new {1}EntityManagerForm(this.Gui, typeof({2}Entity));\n", localIndex, lf.Attr_ManagerForm.Attr_Name, lf.Attr_Field.Attr_SubType);
+						sb2.AppendFormat ("\t\t\tmic{0}.Form.EditorForm = new {1}EntityEditorForm(this.Gui);\n", localIndex, lf.Attr_EditorForm.Attr_Name);
+						sb2.AppendFormat ("\t\t\tmic{0}.Form.EditorForm.ParentEntity = theEntity;\n", localIndex );
+						sb2.AppendFormat ("\t\t\tUpdateMultipleItemCollection(mic{0});\n", localIndex);
+						localIndex++;
 						break;
 					default:
-						sb2.AppendFormat ("\t\t\tSingleItemSelectionState sis{0} = (SingleItemSelectionState)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\tsis{0}.Form = new EntitySelectForm(this.Gui);\n", ftr);
-						sb2.AppendFormat ("\t\t\tsis{0}.SelectedEntity = theEntity.Attr{1};\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\tsis{0}.Form.Title = \"{1}\";\n", ftr, "Select an item");
-						sb2.AppendFormat ("\t\t\tsis{0}.Form.SubTitle = \"{1}\";\n", ftr, "Select an item from the item list below.");
-						sb2.AppendFormat ("\t\t\tsis{0}.Form.HelpText = \"{1}\";\n", ftr, "If you wish to cancel the selection press the cancel button.");
-						sb2.AppendFormat ("\t\t\tsis{0}.Form.HeaderDescription = \"{1}\";\n", ftr, "Items available");
+						sb2.AppendFormat ("\t\t\tSingleItemSelectionState sis{0} = (SingleItemSelectionState)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tsis{0}.Form = new EntitySelectForm(this.Gui);\n", localIndex);
+						sb2.AppendFormat ("\t\t\tsis{0}.SelectedEntity = theEntity.Attr{1};\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tsis{0}.Form.Title = \"{1}\";\n", localIndex, "Select an item");
+						sb2.AppendFormat ("\t\t\tsis{0}.Form.SubTitle = \"{1}\";\n", localIndex, "Select an item from the item list below.");
+						sb2.AppendFormat ("\t\t\tsis{0}.Form.HelpText = \"{1}\";\n", localIndex, "If you wish to cancel the selection press the cancel button.");
+						sb2.AppendFormat ("\t\t\tsis{0}.Form.HeaderDescription = \"{1}\";\n", localIndex, "Items available");
 						// A global collection takes precedence. Otherwise the InitValue text is
 						// inserted verbatim as a C# expression, so it must compile in the
 						// generated form.
 						if (lf.Attr_GlobalCollection != null)
 						{
-							sb2.AppendFormat ("\t\t\tsis{0}.Collection = new EntityCollection(((ApplicationDataHolder)this.ApplicationDataHolder).Attr{1});\n", ftr, lf.Attr_GlobalCollection.Attr_Name);
+							sb2.AppendFormat ("\t\t\tsis{0}.Collection = new EntityCollection(((ApplicationDataHolder)this.ApplicationDataHolder).Attr{1});\n", localIndex, lf.Attr_GlobalCollection.Attr_Name);
 						}
 						else
 						{
-							sb2.AppendFormat ("\t\t\tsis{0}.Collection = {1};\n", ftr, lf.Attr_InitValue);
+							sb2.AppendFormat ("\t\t\tsis{0}.Collection = {1};\n", localIndex, lf.Attr_InitValue);
 						}
-						sb2.AppendFormat ("\t\t\tUpdateSingleItemSelection(sis{0});\n", ftr);
-						ftr++;
+						sb2.AppendFormat ("\t\t\tUpdateSingleItemSelection(sis{0});\n", localIndex);
+						localIndex++;
 						break;
 				}
 			}
@@ -275,87 +275,87 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 			sb2.AppendFormat ("\t\t\t{0}Entity theEntity = ({0}Entity)Entity;\n", form.Attr_Entity.Attr_Name);
 			// The counter restarts at zero because SAVEDATA is a separate generated method, so its
 			// names cannot clash with those from LOADDATA.
-			ftr = 0;
+			localIndex = 0;
 			foreach(ListFieldEntity lf in form.Attr_ListFields)
 			{
 				switch (lf.Attr_Field.Attr_Type)
 				{
 					case "string":
-						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttheEntity.Attr{1} = tb{0}.Text;\n", ftr, lf.Attr_Field.Attr_Name);
-						ftr++;
+						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttheEntity.Attr{1} = tb{0}.Text;\n", localIndex, lf.Attr_Field.Attr_Name);
+						localIndex++;
 						break;
 					case "boolean":
-						sb2.AppendFormat ("\t\t\tCheckBox cb{0} = (CheckBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttheEntity.Attr{1} = cb{0}.Checked;\n", ftr, lf.Attr_Field.Attr_Name);
-						ftr++;
+						sb2.AppendFormat ("\t\t\tCheckBox cb{0} = (CheckBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttheEntity.Attr{1} = cb{0}.Checked;\n", localIndex, lf.Attr_Field.Attr_Name);
+						localIndex++;
 						break;
 					case "int":
-						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
 						// Inside AppendFormat, doubled braces produce single literal braces in the
 						// output. The following catch line uses plain Append, so its single brace
 						// is written as is.
-						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Int32.Parse(tb{0}.Text);\n\t\t\t}}\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Int32.Parse(tb{0}.Text);\n\t\t\t}}\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.Append       ("\t\t\tcatch(Exception) { \n");
 						sb2.AppendFormat ("\t\t\t\tMessageBox.Show(\"The value for field \\\"{0}\\\" cannot be converted to its target type.\", \"Format exception\", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);\n\t\t\t}}\n", lf.Attr_Field.Attr_Name);
-						ftr++;
+						localIndex++;
 						break;
 					case "int64":
-						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Int64.Parse(tb{0}.Text);\n\t\t\t}}\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Int64.Parse(tb{0}.Text);\n\t\t\t}}\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.Append       ("\t\t\tcatch(Exception) { \n");
 						sb2.AppendFormat ("\t\t\t\tMessageBox.Show(\"The value for field \\\"{0}\\\" cannot be converted to its target type.\", \"Format exception\", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);\n\t\t\t}}\n", lf.Attr_Field.Attr_Name);
-						ftr++;
+						localIndex++;
 						break;
 					case "float":
-						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Single.Parse(tb{0}.Text);\n\t\t\t}}\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Single.Parse(tb{0}.Text);\n\t\t\t}}\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.Append       ("\t\t\tcatch(Exception) { \n");
 						sb2.AppendFormat ("\t\t\t\tMessageBox.Show(\"The value for field \\\"{0}\\\" cannot be converted to its target type.\", \"Format exception\", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);\n\t\t\t}}\n", lf.Attr_Field.Attr_Name);
-						ftr++;
+						localIndex++;
 						break;
 					case "double":
-						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Double.Parse(tb{0}.Text);\n\t\t\t}}\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Double.Parse(tb{0}.Text);\n\t\t\t}}\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.Append       ("\t\t\tcatch(Exception) { \n");
 						sb2.AppendFormat ("\t\t\t\tMessageBox.Show(\"The value for field \\\"{0}\\\" cannot be converted to its target type.\", \"Format exception\", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);\n\t\t\t}}\n", lf.Attr_Field.Attr_Name);
-						ftr++;
+						localIndex++;
 						break;
 					case "Date":
-						sb2.AppendFormat ("\t\t\tDateTimeState dts{0} = (DateTimeState)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = dts{0}.DateTime;\n\t\t\t}}\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tDateTimeState dts{0} = (DateTimeState)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = dts{0}.DateTime;\n\t\t\t}}\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.Append       ("\t\t\tcatch(Exception) { \n");
 						sb2.AppendFormat ("\t\t\t\tMessageBox.Show(\"The value for field \\\"{0}\\\" cannot be converted to its target type.\", \"Format exception\", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);\n\t\t\t}}\n", lf.Attr_Field.Attr_Name);
-						ftr++;
+						localIndex++;
 						break;
 					case "Time":
-						sb2.AppendFormat ("\t\t\tDateTimeState dts{0} = (DateTimeState)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = dts{0}.DateTime;\n\t\t\t}}\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tDateTimeState dts{0} = (DateTimeState)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = dts{0}.DateTime;\n\t\t\t}}\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.Append       ("\t\t\tcatch(Exception) { \n");
 						sb2.AppendFormat ("\t\t\t\tMessageBox.Show(\"The value for field \\\"{0}\\\" cannot be converted to its target type.\", \"Format exception\", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);\n\t\t\t}}\n", lf.Attr_Field.Attr_Name);
-						ftr++;
+						localIndex++;
 						break;
 					case "DateTime":
-						sb2.AppendFormat ("\t\t\tDateTimeState dts{0} = (DateTimeState)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = dts{0}.DateTime;\n\t\t\t}}\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tDateTimeState dts{0} = (DateTimeState)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = dts{0}.DateTime;\n\t\t\t}}\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.Append       ("\t\t\tcatch(Exception) { \n");
 						sb2.AppendFormat ("\t\t\t\tMessageBox.Show(\"The value for field \\\"{0}\\\" cannot be converted to its target type.\", \"Format exception\", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);\n\t\t\t}}\n", lf.Attr_Field.Attr_Name);
-						ftr++;
+						localIndex++;
 						break;
 					case "EntityCollection":
-						sb2.AppendFormat ("\t\t\tMultipleItemCollectionState mic{0} = (MultipleItemCollectionState)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tMultipleItemCollectionState mic{0} = (MultipleItemCollectionState)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
 						// The generated save clears the entity's collection before adding the
 						// edited items, so the collection is replaced rather than merged.
 						sb2.AppendFormat ("\t\t\ttheEntity.Attr{0}.Clear();\n", lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttheEntity.Attr{1}.Add(mic{0}.Collection);\n", ftr, lf.Attr_Field.Attr_Name);
-						ftr++;
+						sb2.AppendFormat ("\t\t\ttheEntity.Attr{1}.Add(mic{0}.Collection);\n", localIndex, lf.Attr_Field.Attr_Name);
+						localIndex++;
 						break;
 					default:
-						sb2.AppendFormat ("\t\t\tSingleItemSelectionState sis{0} = (SingleItemSelectionState)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tSingleItemSelectionState sis{0} = (SingleItemSelectionState)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
 						// Single-item fields are cast to the field's type name with "Entity"
 						// appended. This type must exist in the generated code.
-						sb2.AppendFormat ("\t\t\ttheEntity.Attr{1} = ({2}Entity)sis{0}.SelectedEntity;\n", ftr, lf.Attr_Field.Attr_Name, lf.Attr_Field.Attr_Type);
-						ftr++;
+						sb2.AppendFormat ("\t\t\ttheEntity.Attr{1} = ({2}Entity)sis{0}.SelectedEntity;\n", localIndex, lf.Attr_Field.Attr_Name, lf.Attr_Field.Attr_Type);
+						localIndex++;
 						break;
 				}
 			}
@@ -367,42 +367,42 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 			// The counter restarts for the validation method. Only the numeric cases below emit
 			// locals and increment it, so the numbering here can differ from LOADDATA and SAVEDATA
 			// for the same field.
-			ftr = 0;
+			localIndex = 0;
 			foreach(ListFieldEntity lf in form.Attr_ListFields)
 			{
 				switch (lf.Attr_Field.Attr_Type)
 				{
 					case "int":
-						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.AppendFormat ("\t\t\tthis.ClearError(\"{0}\");\n", lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Int32.Parse(tb{0}.Text);\n\t\t\t}}\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Int32.Parse(tb{0}.Text);\n\t\t\t}}\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.Append       ("\t\t\tcatch(Exception) { \n");
 						sb2.AppendFormat ("\t\t\t\tthis.SetError(\"{0}\", \"The value cannot be converted to its target type.\");\n\t\t\t}}\n", lf.Attr_Field.Attr_Name);
-						ftr++;
+						localIndex++;
 						break;
 					case "int64":
-						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.AppendFormat ("\t\t\tthis.ClearError(\"{0}\");\n", lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Int64.Parse(tb{0}.Text);\n\t\t\t}}\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Int64.Parse(tb{0}.Text);\n\t\t\t}}\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.Append       ("\t\t\tcatch(Exception) { \n");
 						sb2.AppendFormat ("\t\t\t\tthis.SetError(\"{0}\", \"The value cannot be converted to its target type.\");\n\t\t\t}}\n", lf.Attr_Field.Attr_Name);
-						ftr++;
+						localIndex++;
 						break;
 					case "float":
-						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.AppendFormat ("\t\t\tthis.ClearError(\"{0}\");\n", lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Single.Parse(tb{0}.Text);\n\t\t\t}}\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Single.Parse(tb{0}.Text);\n\t\t\t}}\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.Append       ("\t\t\tcatch(Exception) { \n");
 						sb2.AppendFormat ("\t\t\t\tthis.SetError(\"{0}\", \"The value cannot be converted to its target type.\");\n\t\t\t}}\n", lf.Attr_Field.Attr_Name);
-						ftr++;
+						localIndex++;
 						break;
 					case "double":
-						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\tTextBox tb{0} = (TextBox)GetFieldByName(\"{1}\");\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.AppendFormat ("\t\t\tthis.ClearError(\"{0}\");\n", lf.Attr_Field.Attr_Name);
-						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Double.Parse(tb{0}.Text);\n\t\t\t}}\n", ftr, lf.Attr_Field.Attr_Name);
+						sb2.AppendFormat ("\t\t\ttry {{\n\t\t\t\ttheEntity.Attr{1} = Double.Parse(tb{0}.Text);\n\t\t\t}}\n", localIndex, lf.Attr_Field.Attr_Name);
 						sb2.Append       ("\t\t\tcatch(Exception) { \n");
 						sb2.AppendFormat ("\t\t\t\tthis.SetError(\"{0}\", \"The value cannot be converted to its target type.\");\n\t\t\t}}\n", lf.Attr_Field.Attr_Name);
-						ftr++;
+						localIndex++;
 						break;
 					// Only the numeric types are checked during validation. Strings, booleans,
 					// dates and entity fields emit no check.
@@ -424,7 +424,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 			{
 				sw.Write (fileBody);
 			}
-			gpf.Notify (typeFilePath, "Created", Com.JalroLin.Products.RADGui.RADGui.GenerationProgressForm.GenerationStatus.FileCreated);
+			gpf.Notify (typeFilePath, "Created", GenerationProgressForm.GenerationStatus.FileCreated);
 		}
 		/// <summary>
 		/// Fills only the general placeholders. Unlike GenerateForm, it does not touch the form's
@@ -450,7 +450,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 			{
 				// An existing handler file is left untouched even if the template or the form
 				// definition changed. Deleting the file is the only way to get it regenerated.
-				gpf.Notify (typeFilePath, "Preserved", Com.JalroLin.Products.RADGui.RADGui.GenerationProgressForm.GenerationStatus.FilePreserved);
+				gpf.Notify (typeFilePath, "Preserved", GenerationProgressForm.GenerationStatus.FilePreserved);
 				return;
 			}
 			FileSystem.EnsurePath (FileSystem.GetDirectoryName (typeFilePath));
@@ -458,7 +458,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 			{
 				sw.Write (fileBody);
 			}
-			gpf.Notify (typeFilePath, "Created", Com.JalroLin.Products.RADGui.RADGui.GenerationProgressForm.GenerationStatus.FileCreated);
+			gpf.Notify (typeFilePath, "Created", GenerationProgressForm.GenerationStatus.FileCreated);
 		}
 	}
 }

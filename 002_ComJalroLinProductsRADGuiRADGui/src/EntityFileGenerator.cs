@@ -65,46 +65,45 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 				(IdentifierPolicy.IdentifierTypeEnum.Entity, 
 				entity.Attr_Name, project.Attr_OutputPath);
 			string fileContents="";
-			string ID="";
+			string titleExpression="";
 			StringBuilder fileText = new StringBuilder(template.Text);
 
 			StringBuilder sb = new StringBuilder();
 			// Builds the expression text returned by the generated Title getter. For example, a
 			// title field named "Name" of type "int" gives "this.AttrName.ToString()".
-			ID = "this.Attr" + entity.Attr_Title.Attr_Name;
+			titleExpression = "this.Attr" + entity.Attr_Title.Attr_Name;
 			switch (entity.Attr_Title.Attr_Type) 
 			{
 				case "string":
-					ID = ID;
 				break;
 				case "boolean":
-					ID = ID + ".ToString()";
+					titleExpression = titleExpression + ".ToString()";
 				break;
 				case "int":
-					ID = ID + ".ToString()";
+					titleExpression = titleExpression + ".ToString()";
 				break;
 				case "int64":
-					ID = ID + ".ToString()";
+					titleExpression = titleExpression + ".ToString()";
 				break;
 				case "float":
-					ID = ID + ".ToString()";
+					titleExpression = titleExpression + ".ToString()";
 				break;
 				case "double":
-					ID = ID + ".ToString()";
+					titleExpression = titleExpression + ".ToString()";
 				break;
 				case "Time":
-					ID = ID + ".ToShortTimeString()";
+					titleExpression = titleExpression + ".ToShortTimeString()";
 				break;
 				case "Date":
-					ID = ID + ".ToShortDateString()";
+					titleExpression = titleExpression + ".ToShortDateString()";
 				break;
 				case "DateTime":
-					ID = ID + ".ToString()";
+					titleExpression = titleExpression + ".ToString()";
 				break;
 				// Any type not listed is treated as a reference to another entity, so that
 				// entity's own Title is used.
 				default:
-					ID = ID + ".Title";
+					titleExpression = titleExpression + ".Title";
 				break;
 
 			}
@@ -118,7 +117,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 				return {0};
 			}}
 		}}
-", ID);
+", titleExpression);
 			
 
 			using ( ClassAttributeDeclarationCodeGenerator cadcl = new ClassAttributeDeclarationCodeGenerator() )

@@ -68,12 +68,12 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 			// Marks the first list field so that commas go only between captions. For example,
 			// captions Name and Age give "Name", "Age". Captions are inserted as written, without
 			// escaping.
-			bool i = true;
+			bool first = true;
 			foreach(ListFieldEntity field in form.Attr_ListFields) 
 			{
-				if (i) 
+				if (first) 
 				{
-					i = false;
+					first = false;
 					sb.Append("\"" + field.Attr_Caption + "\"");
 				}
 				else 
@@ -107,14 +107,14 @@ namespace Com.JalroLin.Products.RADGui.RADGui
 			sb.Append(@"			if (ee != null)
 			{
 ");
-			i = true;
+			first = true;
 			foreach(ListFieldEntity field in form.Attr_ListFields) 
 			{
 				// The first column's AddColumn overload returns the new listViewItem, and later
 				// columns add to that item. The first field must therefore keep this branch.
-				if (i) 
+				if (first) 
 				{
-					i = false;
+					first = false;
 					if (field.Attr_Field != null) 
 					{
 						// Base types become string conversions. A base type missing from the

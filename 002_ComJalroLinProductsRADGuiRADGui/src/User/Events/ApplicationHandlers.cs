@@ -84,11 +84,11 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Events
             {
                 // Only the first argument is taken as a project file path; any later arguments are
                 // ignored.
-                ProjectManagementUserModule man = (ProjectManagementUserModule)gui.GetUserModule("ProjectManagement");
+                ProjectManagementUserModule projectManagement = (ProjectManagementUserModule)gui.GetUserModule("ProjectManagement");
                 try
                 {
                     string cmdFileName = gui.CmdLineArgs[0];
-                    man.LoadProjectFile(cmdFileName);
+                    projectManagement.LoadProjectFile(cmdFileName);
                     // Filename and project state are set only after the load succeeds, so a failed
                     // load leaves them unchanged.
                     ProjectStateManager.Filename = cmdFileName;
@@ -125,8 +125,8 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Events
                 {
                     try
                     {
-                        ProjectManagementUserModule man = (ProjectManagementUserModule)gui.GetUserModule("ProjectManagement");
-                        man.SaveProjectService();
+                        ProjectManagementUserModule projectManagement = (ProjectManagementUserModule)gui.GetUserModule("ProjectManagement");
+                        projectManagement.SaveProjectService();
                     }
                     catch (Exception)
                     {

@@ -239,8 +239,8 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 			// IApplicationForm, and this cast sits outside the try, so an InvalidCastException
 			// here reaches the caller.
 			foreach (Form f in Gui.MdiChildren) {
-				IApplicationForm a = (IApplicationForm)f;
-				a.Close();
+				IApplicationForm applicationForm = (IApplicationForm)f;
+				applicationForm.Close();
 			}
 			try{
 				OpenFileDialog of = new OpenFileDialog();
@@ -319,7 +319,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 		
 		private void LoadProjectFileNewFormat(string filename){
 			FileProgress form = null;
-			BinaryZipSerializer cmr = null;
+			BinaryZipSerializer serializer = null;
 			try{
 				Gui.SetStatusBarText("Loading " + filename + " ...");
 				form = new FileProgress();
@@ -327,9 +327,9 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 
 				Application.DoEvents();
 
-				cmr = new BinaryZipSerializer();
+				serializer = new BinaryZipSerializer();
 				BufferedStream inputStream = new BufferedStream(File.Open(filename, FileMode.Open),1024*4);
-				cmr.BeginDeserialize(inputStream);
+				serializer.BeginDeserialize(inputStream);
 
 				int pos = 1;
 				// The Project Entitiy MUST not be serialized becaouse it works as a stroage medium for all other entities
@@ -344,17 +344,17 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 					if(t != typeof(ProjectEntity)){
 						form.Pos = pos;
 						pos++;
-						StorageManager.Deserialize(cmr,t);
+						StorageManager.Deserialize(serializer,t);
 					}
 					Application.DoEvents();
 				}
 				// Read after all the other types, matching the save order, because the project
 				// holds the entities read above.
-				appDataHolder.Attr_Project = (ProjectEntity) StorageManager.DeserializeEntity(cmr,typeof(ProjectEntity));
+				appDataHolder.Attr_Project = (ProjectEntity) StorageManager.DeserializeEntity(serializer,typeof(ProjectEntity));
 			}catch(Exception exc){
 				throw exc;
 			}finally{
-				if(cmr != null) cmr.EndDeserialize();
+				if(serializer != null) serializer.EndDeserialize();
 				Gui.Enabled = true;
 				if(form != null) form.Close();
 				Gui.SetStatusBarText("Done");
@@ -363,7 +363,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 
 		private void LoadProjectFileAsXML(string filename){
 			FileProgress form = null;
-			XmlZipSerializer cmr = null;
+			XmlZipSerializer serializer = null;
 			try{
 				Gui.SetStatusBarText("Loading " + filename + " ...");
 				form = new FileProgress();
@@ -371,9 +371,9 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 
 				Application.DoEvents();
 
-				cmr = new XmlZipSerializer(types);
+				serializer = new XmlZipSerializer(types);
 				BufferedStream inputStream = new BufferedStream(File.Open(filename, FileMode.Open),1024*4);
-				cmr.BeginDeserialize(inputStream);
+				serializer.BeginDeserialize(inputStream);
 
 				int pos = 1;
 				// The Project Entitiy MUST not be serialized becaouse it works as a stroage medium for all other entities
@@ -386,15 +386,15 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 					if(t != typeof(ProjectEntity)){
 						form.Pos = pos;
 						pos++;
-						StorageManager.Deserialize(cmr,t);
+						StorageManager.Deserialize(serializer,t);
 					}
 					Application.DoEvents();
 				}
-				appDataHolder.Attr_Project = (ProjectEntity) StorageManager.DeserializeEntity(cmr,typeof(ProjectEntity));
+				appDataHolder.Attr_Project = (ProjectEntity) StorageManager.DeserializeEntity(serializer,typeof(ProjectEntity));
 			}catch(Exception exc){
 				throw exc;
 			}finally{
-				if(cmr != null) cmr.EndDeserialize();
+				if(serializer != null) serializer.EndDeserialize();
 				Gui.Enabled = true;
 				if(form != null) form.Close();
 				Gui.SetStatusBarText("Done");
@@ -406,7 +406,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 			FileProgress form = null;
 			BufferedStream outputStream = null;
 			try{
-				BinaryZipSerializer cmr = new BinaryZipSerializer();
+				BinaryZipSerializer serializer = new BinaryZipSerializer();
 				//---------------------------------------------------------------------
 				// Backup the current file (if available) to "filename".bak
 				//---------------------------------------------------------------------
@@ -424,7 +424,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 
 
 				outputStream = new BufferedStream(File.Create(filename),1024*4);
-				cmr.BeginSerialize(outputStream,"Binary:RADGui Project saved (" + System.DateTime.Now.ToString() + "). Visit www.vendor.example for more information.");
+				serializer.BeginSerialize(outputStream,"Binary:RADGui Project saved (" + System.DateTime.Now.ToString() + "). Visit www.vendor.example for more information.");
 				int pos = 1;
 				form.Min = 1;
 				form.Max = types.Length;
@@ -439,13 +439,13 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 					if(t != appDataHolder.Attr_Project.GetType()){
 						form.Pos = pos;
 						pos++;
-						StorageManager.Serialize(cmr,t);
+						StorageManager.Serialize(serializer,t);
 					}
 					Application.DoEvents();
 				}
 				// Serialize project last
-				StorageManager.SerializeEntity(cmr,appDataHolder.Attr_Project);
-				cmr.EndSerialize();
+				StorageManager.SerializeEntity(serializer,appDataHolder.Attr_Project);
+				serializer.EndSerialize();
 			}catch(Exception exc){
 				throw exc;
 			}finally{
@@ -462,7 +462,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 			FileProgress form = null;
 			BufferedStream outputStream = null;
 			try{
-				XmlZipSerializer cmr = new XmlZipSerializer(types);
+				XmlZipSerializer serializer = new XmlZipSerializer(types);
 				//---------------------------------------------------------------------
 				// Backup the current file (if available) to "filename".bak
 				//---------------------------------------------------------------------
@@ -478,7 +478,7 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 
 
 				outputStream = new BufferedStream(File.Create(filename),1024*4);
-				cmr.BeginSerialize(outputStream,"RADGui Project saved (" + System.DateTime.Now.ToString() + "). Visit www.vendor.example for more information.");
+				serializer.BeginSerialize(outputStream,"RADGui Project saved (" + System.DateTime.Now.ToString() + "). Visit www.vendor.example for more information.");
 				int pos = 1;
 				form.Min = 1;
 				form.Max = types.Length;
@@ -491,13 +491,13 @@ namespace Com.JalroLin.Products.RADGui.RADGui.User.Modules{
 					if(t != appDataHolder.Attr_Project.GetType()){
 						form.Pos = pos;
 						pos++;
-						StorageManager.Serialize(cmr,t);
+						StorageManager.Serialize(serializer,t);
 					}
 					Application.DoEvents();
 				}
 				// Serialize project must occur after all other entities has been serialized
-				StorageManager.SerializeEntity(cmr,appDataHolder.Attr_Project);
-				cmr.EndSerialize();
+				StorageManager.SerializeEntity(serializer,appDataHolder.Attr_Project);
+				serializer.EndSerialize();
 			}catch(Exception exc){
 				throw exc;
 			}finally{
