@@ -23,16 +23,16 @@ namespace Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms
 		protected override ListViewItem AddListItem(Entity entity , Font fnt)
 		{
 			// Stays null unless the entity is a ProductVersionEntity.
-			ListViewItem lvi = null;
-			ProductVersionEntity t = entity as ProductVersionEntity;
-			if(t != null)
+			ListViewItem item = null;
+			ProductVersionEntity e = entity as ProductVersionEntity;
+			if(e != null)
 			{
 				// The release date goes in the first column, formatted with the current culture's
 				// short date pattern, so how it displays depends on the machine.
-				lvi = AddColumn(t.AttrReleaseDate.ToShortDateString() , fnt);
-				AddColumn(lvi , t.AttrName , fnt);
+				item = AddColumn(e.AttrReleaseDate.ToShortDateString() , fnt);
+				AddColumn(item , e.AttrName , fnt);
 			}
-			return lvi;
+			return item;
 		}
 		
 		protected override void SetupFields()
@@ -50,9 +50,9 @@ namespace Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms
 		public override Object Clone()
 		{
 			// The clone uses the same collection reference as this form.
-			ManageProductVersionsEntityManagerForm c = new ManageProductVersionsEntityManagerForm(Gui , Type);
-			c.Collection = this.Collection;
-			return c;
+			ManageProductVersionsEntityManagerForm managerForm = new ManageProductVersionsEntityManagerForm(Gui , Type);
+			managerForm.Collection = this.Collection;
+			return managerForm;
 		}
 	}
 }

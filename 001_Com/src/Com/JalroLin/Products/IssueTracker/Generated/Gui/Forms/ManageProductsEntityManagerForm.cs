@@ -23,16 +23,16 @@ namespace Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms
 		protected override ListViewItem AddListItem(Entity entity , Font fnt)
 		{
 			// Returns null for any entity that is not a ProductEntity, so no row is built for it.
-			ListViewItem lvi = null;
-			ProductEntity t = entity as ProductEntity;
-			if(t != null)
+			ListViewItem item = null;
+			ProductEntity e = entity as ProductEntity;
+			if(e != null)
 			{
 				// The first column creates the row; each later AddColumn call appends a subitem,
 				// so this order must match HeaderDescription.
-				lvi = AddColumn(t.AttrName , fnt);
-				AddColumn(lvi , t.AttrDescription , fnt);
+				item = AddColumn(e.AttrName , fnt);
+				AddColumn(item , e.AttrDescription , fnt);
 			}
-			return lvi;
+			return item;
 		}
 		
 		protected override void SetupFields()
@@ -51,9 +51,9 @@ namespace Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms
 		{
 			// The clone shares this form's collection instead of copying it, so edits made through
 			// either form reach the same entities.
-			ManageProductsEntityManagerForm c = new ManageProductsEntityManagerForm(Gui , Type);
-			c.Collection = this.Collection;
-			return c;
+			ManageProductsEntityManagerForm managerForm = new ManageProductsEntityManagerForm(Gui , Type);
+			managerForm.Collection = this.Collection;
+			return managerForm;
 		}
 	}
 }

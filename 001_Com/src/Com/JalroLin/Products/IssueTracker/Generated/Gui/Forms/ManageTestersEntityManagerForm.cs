@@ -23,16 +23,16 @@ namespace Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms
 		protected override ListViewItem AddListItem(Entity entity , Font fnt)
 		{
 			// Returns null for entities that are not TesterEntity.
-			ListViewItem lvi = null;
-			TesterEntity t = entity as TesterEntity;
-			if(t != null)
+			ListViewItem item = null;
+			TesterEntity e = entity as TesterEntity;
+			if(e != null)
 			{
 				// Phone is the first column and name is the second, matching the header order in
 				// SetupFields.
-				lvi = AddColumn(t.AttrPhone , fnt);
-				AddColumn(lvi , t.AttrName , fnt);
+				item = AddColumn(e.AttrPhone , fnt);
+				AddColumn(item , e.AttrName , fnt);
 			}
-			return lvi;
+			return item;
 		}
 		
 		protected override void SetupFields()
@@ -48,9 +48,9 @@ namespace Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms
 		public override Object Clone()
 		{
 			// The clone shares this form's collection instead of copying it.
-			ManageTestersEntityManagerForm c = new ManageTestersEntityManagerForm(Gui , Type);
-			c.Collection = this.Collection;
-			return c;
+			ManageTestersEntityManagerForm managerForm = new ManageTestersEntityManagerForm(Gui , Type);
+			managerForm.Collection = this.Collection;
+			return managerForm;
 		}
 	}
 }

@@ -89,12 +89,12 @@ namespace Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms
 		{
 			// The new form gets its texts and ParentEntity from this one. Entity is not copied and
 			// must be set separately.
-			EntityEditorForm cl = new ProductDetailsEntityEditorForm(Gui);	
-			cl.HelpText = HelpText;
-			cl.ParentEntity = ParentEntity;
-			cl.SubTitle = SubTitle;
-			cl.Title = Title;
-			return cl;
+			EntityEditorForm form = new ProductDetailsEntityEditorForm(Gui);	
+			form.HelpText = HelpText;
+			form.ParentEntity = ParentEntity;
+			form.SubTitle = SubTitle;
+			form.Title = Title;
+			return form;
 		}		
 	}
 }

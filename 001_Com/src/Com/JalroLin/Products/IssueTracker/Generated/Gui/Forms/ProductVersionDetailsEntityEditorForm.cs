@@ -101,12 +101,12 @@ namespace Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms
 		{
 			// The copy takes the titles, help text and ParentEntity, but not the Entity being
 			// edited.
-			EntityEditorForm cl = new ProductVersionDetailsEntityEditorForm(Gui);	
-			cl.HelpText = HelpText;
-			cl.ParentEntity = ParentEntity;
-			cl.SubTitle = SubTitle;
-			cl.Title = Title;
-			return cl;
+			EntityEditorForm form = new ProductVersionDetailsEntityEditorForm(Gui);	
+			form.HelpText = HelpText;
+			form.ParentEntity = ParentEntity;
+			form.SubTitle = SubTitle;
+			form.Title = Title;
+			return form;
 		}		
 	}
 }

@@ -84,12 +84,12 @@ namespace Com.JalroLin.Products.IssueTracker.Generated.Gui.Forms
 		public override Object Clone()
 		{
 			// The clone receives this form's texts and ParentEntity, but not Entity.
-			EntityEditorForm cl = new TesterDetailsEntityEditorForm(Gui);	
-			cl.HelpText = HelpText;
-			cl.ParentEntity = ParentEntity;
-			cl.SubTitle = SubTitle;
-			cl.Title = Title;
-			return cl;
+			EntityEditorForm form = new TesterDetailsEntityEditorForm(Gui);	
+			form.HelpText = HelpText;
+			form.ParentEntity = ParentEntity;
+			form.SubTitle = SubTitle;
+			form.Title = Title;
+			return form;
 		}		
 	}
 }
